@@ -1,0 +1,301 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Ponto_Fácil
+{
+    public partial class frmEspelhoDePonto : Form
+    {
+        /// <summary>
+        /// Moves the clicked punch into the first free slot of the grid row below. That row must
+        /// exist, and the clicked cell must hold a value, or an exception is thrown.
+        /// </summary>
+        private void MoverMarcacaoDiaPosterior_Click(DateTime Data, DataGridViewCellMouseEventArgs e)
+        {
+            // A sentinel meaning that no free slot was found in the next row.
+            string CampoVazio = "Nenhuma";
+            // Slots are tried in this order and the first empty one receives the punch. For
+            // example, a next day holding only Ent1 and Sai1 gets the punch in Ent2.
+            string[] Validar = new string[] { "Ent1", "Sai1", "Ent2", "Sai2", "Ent3", "Sai3" };
+            foreach (string x in Validar)
+            {
+                // A null cell and an empty string both count as a free slot.
+                string Batida = dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[x].Value == null ? "" : dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[x].Value.ToString();
+                if (String.IsNullOrEmpty(Batida))
+                {
+                    CampoVazio = x;
+                    break;
+                }
+            }
+            if (CampoVazio == "Nenhuma")
+            {
+                MessageBox.Show("Nenhum campo livre pra poder mover", "Nada", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                string Mover = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                //////Vazio
+                dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
+                dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[CampoVazio].Value = Mover;
+                // Each punch column has a matching "Original" column. For example, moving Sai2
+                // into Ent1 writes OriginalEnt1 and clears OriginalSai2.
+                string Original = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+                string OriginalEscolhida = "Original" + CampoVazio;
+                string OriginaApagar = "Original" + Original;
+                if (Mover.Contains('*'))//cor original batida de ponto
+                {
+                    Mover = Mover.Replace("*", "");
+                }
+
+                string MoverOriginal = "";
+                // Takes the stored original value of the moved slot from the row for Data; a null
+                // value becomes "".
+                foreach (DataRow x in dataTable.Rows)
+                {
+                    DateTime DT = x.Field<DateTime>("Data").Date;
+                    if (DT == Data)
+                    {
+                        MoverOriginal = x.Field<string>(OriginaApagar) == null ? "" : x.Field<string>(OriginaApagar);
+                        break;
+                    }
+                }
+                // Reads Neutro from the row of the day before Data. It stays false when that row
+                // is absent.
+                bool DiaAnteriorNeutro = false;
+                foreach (DataRow x in dataTable.Rows)
+                {
+                    DateTime DT = x.Field<DateTime>("Data").Date;
+                    if (DT == Data.AddDays(-1))
+                    {
+                        DiaAnteriorNeutro = x.Field<bool>("Neutro");
+                        break;
+                    }
+                }
+
+                string SQL = "";
+                string SQL2 = "";
+                // When the first free slot of the next day is Ent1 and the day before Data is not
+                // Neutro, the next day is treated as having no stored record, and one is inserted
+                // instead of updated.
+                if ((CampoVazio != "Ent1") || DiaAnteriorNeutro)
+                {
+                    SQL = "UPDATE Registros SET " + CampoVazio + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    // Clears both the moved slot and its original on the row for Data.
+                    SQL2 = "UPDATE Registros SET " + Original + "=@QualBatida, " + OriginaApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    using (OleDbConnection conn = new OleDbConnection(strConn))
+                    {
+                        using (OleDbCommand cmd = new OleDbCommand(SQL, conn))
+                        {
+                            using (OleDbCommand cmd2 = new OleDbCommand(SQL2, conn))
+                            {
+                                // OLE DB binds parameters by position, not by name, so these four
+                                // AddWithValue calls must follow the order of the placeholders in
+                                // SQL; the same applies to cmd2 and to every command below.
+                                cmd.Parameters.AddWithValue("@QualBatida", Mover);
+                                cmd.Parameters.AddWithValue("@Batida", MoverOriginal);
+                                cmd.Parameters.AddWithValue("@Data", Data.AddDays(1).ToShortDateString());
+                                cmd.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
+
+                                cmd2.Parameters.AddWithValue("@QualBatida", DBNull.Value);
+                                cmd2.Parameters.AddWithValue("@Batida", DBNull.Value);
+                                cmd2.Parameters.AddWithValue("@Data", Data.ToShortDateString());
+                                cmd2.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
+                                // Errors are only shown in a message box. The method still
+                                // continues to the delete and the recalculation below.
+                                try
+                                {
+                                    conn.Open();
+                                    cmd.ExecuteNonQuery();
+                                    cmd2.ExecuteNonQuery();
+                                    conn.Close();
+                                    // Repeats the database changes in dataTable so the grid shows
+                                    // them without a reload. The filter formats Data with the
+                                    // current culture.
+                                    string query = string.Format("Data = '{0}' AND fk_CodigoFuncionario = '{1}'", Data, SelectedValuecbbFuncionario);
+                                    DataRow[] result = dataTable.Select(query);
+                                    if (result.Length != 0)
+                                    {
+                                        foreach (DataRow x in result)
+                                        {
+                                            x[OriginaApagar] = "";
+                                            x[Original] = "";
+                                        }
+                                    }
+                                    string query2 = string.Format("Data = '{0}' AND fk_CodigoFuncionario = '{1}'", Data.AddDays(1), SelectedValuecbbFuncionario);
+                                    DataRow[] result2 = dataTable.Select(query2);
+                                    if (result.Length != 0)
+                                    {
+                                        foreach (DataRow x in result2)
+                                        {
+                                            x[CampoVazio] = Mover;
+                                            x[OriginalEscolhida] = MoverOriginal;
+                                        }
+                                    }
+                                }
+                                catch (Exception er)
+                                {
+                                    MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + er.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                finally
+                                {
+                                    conn.Close();
+                                }
+                            }
+                        }
+                    }
+                }
+                else //INSERIR
+                {
+                    string Horario = "";
+                    // Finds the schedule code of the selected employee. It stays "" if no entry
+                    // matches.
+                    foreach (ClassFuncionario cF in ListaFuncionariosCodigoHorario)
+                    {
+                        if(cF.Codigo == SelectedValuecbbFuncionario)
+                        {
+                            Horario = cF.Horario;
+                            break;
+                        }
+                    }
+                    // Fills the H* fields read by the insert below, so it must run before the
+                    // parameters are added.
+                    PopularDadosHorarioPeloCodigo(Horario, Data.AddDays(1).ToShortDateString());
+
+                    // The new day stores only Ent1 as a punch; every other field comes from the
+                    // employee's schedule.
+                    String SQL3 = "INSERT INTO Registros (Data, fk_CodigoFuncionario, Ent1, HorarioEnt1, HorarioSai1, HorarioEnt2, HorarioSai2 , HorarioEnt3, HorarioSai3, Carga, Folga, AlmoçoLivre , Compensado, ToleranciaExtra, ToleranciaFalta, SepararNoturna, NoturnoReduzido)  " +
+                                    "VALUES (@Data, @fk_CodigoFuncionario, @Ent1, @HorarioEnt1, @HorarioSai1, @HorarioEnt2, @HorarioSai2  " +
+                                    ", @HorarioEnt3, @HorarioSai3, @Carga, @Folga, @AlmoçoLivre , @Compensado, @ToleranciaExtra, @ToleranciaFalta, @SepararNoturna, @NoturnoReduzido)";
+                    using (OleDbConnection conn = new OleDbConnection(strConn))
+                    {
+                        using (OleDbCommand cmd = new OleDbCommand(SQL3, conn))
+                        {
+                            cmd.Parameters.AddWithValue("@Data", Data.AddDays(1));
+                            cmd.Parameters.AddWithValue("@fk_CodigoFuncionario", SelectedValuecbbFuncionario);
+                            cmd.Parameters.AddWithValue("@Ent1", Mover);
+                            cmd.Parameters.AddWithValue("@HorarioEnt1", this.HHorarioEnt1);
+                            cmd.Parameters.AddWithValue("@HorarioSai1", this.HHorarioSai1);
+                            cmd.Parameters.AddWithValue("@HorarioEnt2", this.HHorarioEnt2);
+                            cmd.Parameters.AddWithValue("@HorarioSai2", this.HHorarioSai2);
+                            cmd.Parameters.AddWithValue("@HorarioEnt3", this.HHorarioEnt3);
+                            cmd.Parameters.AddWithValue("@HorarioSai3", this.HHorarioSai3);
+                            cmd.Parameters.AddWithValue("@Carga", this.HCarga);
+                            cmd.Parameters.AddWithValue("@Folga", this.HFolga);
+                            cmd.Parameters.AddWithValue("@AlmoçoLivre", this.HAlmoçoLivre);
+                            cmd.Parameters.AddWithValue("@Compensado", this.HCompensado);
+                            cmd.Parameters.AddWithValue("@ToleranciaExtra", this.HToleranciaExtra);
+                            cmd.Parameters.AddWithValue("@ToleranciaFalta", this.HToleranciaAtraso);
+                            cmd.Parameters.AddWithValue("@SepararNoturna", this.HSepararNoturna);
+                            cmd.Parameters.AddWithValue("@NoturnoReduzido", this.HNoturnoReduzido);
+                            try
+                            {
+                                conn.Open();
+                                cmd.ExecuteNonQuery();
+                                conn.Close();
+                                DataRow row = dataTable.NewRow();
+                                row["Data"] = Data.AddDays(1);
+                                row["fk_CodigoFuncionario"] = SelectedValuecbbFuncionario;
+                                row["Ent1"] = Mover;
+                                row["HorarioEnt1"] = this.HHorarioEnt1;
+                                row["HorarioSai1"] = this.HHorarioSai1;
+                                row["HorarioEnt2"] = this.HHorarioEnt2;
+                                row["HorarioSai2"] = this.HHorarioSai2;
+                                row["HorarioEnt3"] = this.HHorarioEnt3;
+                                row["HorarioSai3"] = this.HHorarioSai3;
+                                row["Carga"] = this.HCarga;
+                                row["Folga"] = this.HFolga;
+                                row["AlmoçoLivre"] = this.HAlmoçoLivre;
+                                row["Compensado"] = this.HCompensado;
+                                row["Neutro"] = this.HNeutro;
+                                row["ToleranciaExtra"] = this.HToleranciaExtra;
+                                row["ToleranciaFalta"] = this.HToleranciaAtraso;
+                                row["SepararNoturna"] = this.HSepararNoturna;
+                                row["NoturnoReduzido"] = this.HNoturnoReduzido;
+                                dataTable.Rows.Add(row);
+                            }
+                            catch (Exception er)
+                            {
+                                MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + er.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            finally
+                            {
+                                conn.Close();
+                            }
+                        }
+                    }
+                }
+                // Runs after the update or insert. Whenever the punch came from Ent1, the whole
+                // record of Data for this employee is deleted, not just the slot.
+                if (Original == "Ent1")
+                {
+                    String SQL4 = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    using (OleDbConnection conn = new OleDbConnection(strConn))
+                    {
+                        using (OleDbCommand cmd = new OleDbCommand(SQL4, conn))
+                        {
+                            // The name differs from the @fk placeholder in SQL4, but binding is
+                            // positional, so only the order of these two calls matters.
+                            cmd.Parameters.AddWithValue("@Data", Data);
+                            cmd.Parameters.AddWithValue("@fk_CodigoFuncionario", SelectedValuecbbFuncionario);                            
+                            try
+                            {
+                                conn.Open();
+                                cmd.ExecuteNonQuery();
+                                conn.Close();
+                            }
+                            catch (Exception er)
+                            {
+                                MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + er.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            finally
+                            {
+                                conn.Close();
+                            }
+                        }
+                    }
+                }
+                // Recalculates the day's totals for the grid's current row, column 0, after every
+                // path above.
+                DataGridViewRow selectedRow = dgvEspelhoDePonto.CurrentRow;
+                int selectedRowIndex = Convert.ToInt32(selectedRow.Index);
+                this.FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, selectedRowIndex));
+            }
+        }
+        /// <summary>
+        /// Shows the work schedule of the selected employee in a modal window.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (cbbFuncionarios.Items.Count == 0)
+            {
+                MessageBox.Show("Nenhum Funcionário cadastrado", "Cadastrar", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                if (cbbFuncionarios.SelectedIndex == -1)
+                    MessageBox.Show("Selecione algum Funcionário", "Selecione", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                else
+                {
+                    // Assumes the combo's DataSource is a DataTable whose row order matches the
+                    // combo items.
+                    string Horario = ((DataTable)cbbFuncionarios.DataSource).Rows[cbbFuncionarios.SelectedIndex]["Horario"].ToString();
+                    frmMiniaturaHorario Mostrar = new frmMiniaturaHorario(Horario);
+                    Mostrar.ShowDialog();
+                }
+            }
+        }
+
+        #region Designer FrmEspelhoDePonto
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}
