@@ -1,5 +1,4 @@
 using Ponto_Fácil.Classes;
-using Ponto_Fácil.Classes.DAO;
 using System;
 using System.Data;
 using System.Data.OleDb;

@@ -183,7 +183,7 @@ namespace Ponto_Fácil
                                     string HorarioFuncionarioCod = "";
                                     // If the selected employee is not in the list,
                                     // HorarioFuncionarioCod stays empty.
-                                    foreach (ClassFuncionario Funcionario in ListaFuncionariosCodigoHorario)
+                                    foreach (Cliente Funcionario in ListaFuncionariosCodigoHorario)
                                     {
                                         if (Funcionario.Codigo == SelectedValuecbbFuncionario)
                                         {

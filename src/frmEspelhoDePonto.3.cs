@@ -651,7 +651,7 @@ namespace Ponto_Fácil
                 string lowercasedDayOfWeek = char.ToUpper(dayOfWeek[0]) + dayOfWeek.Substring(1);
                 string codfuncionario = SelectedValuecbbFuncionario;
                 string codHorario = "";
-                foreach (ClassFuncionario funcionario in ListaFuncionariosCodigoHorario)
+                foreach (Cliente funcionario in ListaFuncionariosCodigoHorario)
                 {
                     if (funcionario.Codigo == codfuncionario)
                     {

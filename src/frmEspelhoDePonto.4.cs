@@ -5,8 +5,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
-using static Ponto_Fácil.frmFuncionarios;
 
 namespace Ponto_Fácil
 {

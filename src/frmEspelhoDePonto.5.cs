@@ -71,7 +71,7 @@ namespace Ponto_Fácil
                     {
                         while (reader.Read())
                         {
-                            ClassFuncionario funcionario = new ClassFuncionario
+                            Cliente funcionario = new Cliente
                             {
                                 Codigo = reader["Codigo"].ToString(),
                                 Horario = reader["Horario"].ToString()
@@ -543,7 +543,7 @@ namespace Ponto_Fácil
                     {
                         while (reader.Read())
                         {
-                            ClasseJustificativas justificativaslançadas = new ClasseJustificativas
+                            ClassJustificativas justificativaslançadas = new ClassJustificativas
                             {
                                 fk_CodigoJustificativa = reader["fk_CodigoJustificativa"].ToString(),
                                 Data = reader["Data"].ToString(),

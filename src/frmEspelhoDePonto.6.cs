@@ -103,7 +103,7 @@ namespace Ponto_Fácil
                 // Stays empty when the selected worker is not in ListaFuncionariosCodigoHorario,
                 // and the empty code is then passed on.
                 string HCodigoHorario = "";
-                foreach (ClassFuncionario funcionario in ListaFuncionariosCodigoHorario)
+                foreach (Cliente funcionario in ListaFuncionariosCodigoHorario)
                 {
                     if (funcionario.Codigo == SelectedValuecbbFuncionario)
                     {
@@ -714,7 +714,7 @@ namespace Ponto_Fácil
             else
             {
                 string HCodigoHorario = "";
-                foreach (ClassFuncionario funcionario in ListaFuncionariosCodigoHorario)
+                foreach (Cliente funcionario in ListaFuncionariosCodigoHorario)
                 {
                     if (funcionario.Codigo == SelectedValuecbbFuncionario)
                     {

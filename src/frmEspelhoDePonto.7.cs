@@ -151,7 +151,7 @@ namespace Ponto_Fácil
                     string Horario = "";
                     // Finds the schedule code of the selected employee. It stays "" if no entry
                     // matches.
-                    foreach (ClassFuncionario cF in ListaFuncionariosCodigoHorario)
+                    foreach (Cliente cF in ListaFuncionariosCodigoHorario)
                     {
                         if(cF.Codigo == SelectedValuecbbFuncionario)
                         {

@@ -55,7 +55,7 @@ namespace Ponto_Fácil
         BindingList<ClassEspelhoDePonto> ListaEspelhoDePonto = new BindingList<ClassEspelhoDePonto>();
 
         //Listas globais para acessar rapido
-        List<ClassFuncionario> ListaFuncionariosCodigoHorario = new List<ClassFuncionario>();
+        List<Cliente> ListaFuncionariosCodigoHorario = new List<Cliente>();
         List<ClasseMotivos> ListaMotivosAlteracao = new List<ClasseMotivos>();
 
         // Variaveis para guardar os horarios dos registros originais quando o usuario insere novas batidas
@@ -92,7 +92,7 @@ namespace Ponto_Fácil
 
         // Variaveis do No-Link JUSTIFICATIVA
 
-        List<ClasseJustificativas> ListaJustificativas = new List<ClasseJustificativas>();
+        List<ClassJustificativas> ListaJustificativas = new List<ClassJustificativas>();
 
         string Hfk_CodigoJustificativa = "";
         string HJustificativaNome = "";

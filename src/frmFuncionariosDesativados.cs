@@ -3,9 +3,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Ponto_Fácil.Funcionarios;
 using Ponto_Fácil.Classes;
-using Ponto_Fácil.Funções;
 
 namespace Ponto_Fácil
 {

@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ponto_Fácil
+{
+    /// <summary>
+    /// The main window: its menu opens each screen of the program.
+    /// </summary>
+    public partial class frmPrincipal : Form
+    {
+        public frmPrincipal()
+        {
+            InitializeComponent();
+        }
+
+        private void mnuHorarios_Click(object sender, EventArgs e)
+        {
+            new frmHorarios(true).Show();
+        }
+
+        private void mnuListagemDeFuncionarios_Click(object sender, EventArgs e)
+        {
+            new frmListagemDeFuncionarios().Show();
+        }
+
+        private void mnuFuncionariosDesativados_Click(object sender, EventArgs e)
+        {
+            new frmFuncionáriosDesativados().Show();
+        }
+
+        private void mnuConfiguracoesEspeciais_Click(object sender, EventArgs e)
+        {
+            new frmConfiguraçõesEspeciais().Show();
+        }
+    }
+}
