@@ -72,6 +72,7 @@ namespace Ponto_Fácil
             this.btnAtualizarTodos.Size = new System.Drawing.Size(36, 34);
             this.btnAtualizarTodos.TabIndex = 349;
             this.btnAtualizarTodos.UseVisualStyleBackColor = false;
+            this.btnAtualizarTodos.Click += new System.EventHandler(this.btnAtualizarTodos_Click);
             this.btnAtualizarTodos.MouseLeave += new System.EventHandler(this.btnAtualizarTodos_MouseLeave);
             this.btnAtualizarTodos.MouseHover += new System.EventHandler(this.btnAtualizarTodos_MouseHover);
             // 

@@ -19,6 +19,9 @@ namespace Ponto_Fácil
         public frmFuncionáriosDesativados()
         {
             InitializeComponent();
+            // Mono's DataGridView rebuilds its columns when its handle is created, which would undo
+            // the column setup below, so the handle is created first.
+            _ = dgvFuncionarios.Handle;
             PopularFuncionariosDesligados();
             // Setting the index raises SelectedIndexChanged, which clears the search mask for
             // NOME. It also guarantees a search type is chosen before any search runs.
@@ -272,6 +275,10 @@ namespace Ponto_Fácil
         private void btnPesquisar_MouseLeave(object sender, EventArgs e)
         {
             lblPesquisar.Visible = false;
+        }
+        private void btnAtualizarTodos_Click(object sender, EventArgs e)
+        {
+            PopularFuncionariosDesligados();
         }
         private void btnAtualizarTodos_MouseHover(object sender, EventArgs e)
         {

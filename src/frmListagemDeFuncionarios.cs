@@ -23,6 +23,9 @@ namespace Ponto_Fácil
         public frmListagemDeFuncionarios()
         {
             InitializeComponent();
+            // Mono's DataGridView rebuilds its columns when its handle is created, which would undo
+            // the column setup below, so the handle is created first.
+            _ = dgvListagemFuncionarios.Handle;
 
             PopularFuncionarios();
 

@@ -47,6 +47,37 @@ namespace PontoFacil.Tests
             }
         }
 
+        /// <summary>
+        /// A company, a department, a role, the schedule "Comercial" (code 1: 08:00-12:00 and
+        /// 13:00-17:00 from Monday to Friday, weekends off, tolerances of 5 minutes) and three
+        /// employees: Ana and Carla active, Bruno dismissed.
+        /// </summary>
+        protected void Cadastro()
+        {
+            string dia = "INSERT INTO Horarios (Codigo, Semana, Descricao, Ent1, Sai1, Ent2, Sai2, Carga, Fechamento, ToleranciaFalta, ToleranciaExtra, Art58) " +
+                "VALUES (1, '{0}', 'Comercial', '08:00', '12:00', '13:00', '17:00', '08:00', '0', '5', '5', 1);";
+            string folga = "INSERT INTO Horarios (Codigo, Semana, Descricao, Carga, Fechamento, ToleranciaFalta, ToleranciaExtra, Folga, Art58) " +
+                "VALUES (1, '{0}', 'Comercial', '', '0', '5', '5', 1, 1);";
+            Sql("INSERT INTO Empresas (Codigo, Nome, Documento, Validade, Ativo) VALUES (1, 'ACME Ltda', '12345678000199', '2030-12-31 00:00:00', 1);" +
+                "INSERT INTO Departamentos VALUES (1, 'Produção');" +
+                "INSERT INTO Funcoes VALUES (1, 'Operador');" +
+                string.Format(dia, "Segunda") + string.Format(dia, "Terça") + string.Format(dia, "Quarta") +
+                string.Format(dia, "Quinta") + string.Format(dia, "Sexta") + string.Format(folga, "Sábado") + string.Format(folga, "Domingo") +
+                "INSERT INTO Funcionarios (Codigo, Nome, CPF, PIS, Matricula, Identificador, Empresa, Horario, Funcao, Departamento, Ativo) VALUES " +
+                "(1, 'Ana Souza', '111.222.333-44', '12345678901', '001', '101', 1, 1, 1, 1, 1)," +
+                "(2, 'Bruno Lima', '222.333.444-55', '10987654321', '002', '102', 1, 1, 1, 1, 0)," +
+                "(3, 'Carla Dias', '333.444.555-66', '11111111111', '003', '103', 1, 1, 1, 1, 1);");
+        }
+
+        /// <summary>Raises a control's event the way Windows Forms does, through its On method.</summary>
+        protected static void Evento(Control controle, string metodo, EventArgs argumentos)
+        {
+            typeof(Control).Assembly.GetTypes();
+            MethodInfo on = controle.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumentos.GetType() }, null)
+                ?? controle.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name == metodo && m.GetParameters().Length == 1);
+            on.Invoke(controle, new object[] { argumentos });
+        }
+
         protected object Valor(string sql)
         {
             using (var conexao = new SqliteConnection("Data Source=pfac.dat;Version=3"))
