@@ -733,10 +733,10 @@ namespace Ponto_Fácil
             }
             
             // The justification and the day's schedule are loaded before the adjustment is
-            // computed.
+            // computed and added to the period's total.
             CarregarDadosHoraJustificativa(Data);
             PegarDadosHorarioCalculosdoDia(Data, dataTable);
-            CalculoHoraAjuste();
+            SomaTotalAjustes += TimeSpan.Parse(CalculoHoraAjuste());
 
             return data + " - " + até;
         }

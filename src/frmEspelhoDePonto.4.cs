@@ -539,9 +539,9 @@ namespace Ponto_Fácil
                 }
                 ////////////////////////////////////////////////////
 
-                /////////////////IMPRIME TODOS OS NOMES DOS FUNCIONARIOS//////////////////////////
+                /////////////////IMPRIME O NOME DO FUNCIONARIO DA PAGINA//////////////////////////
                 ///
-                foreach (var item in cbbFuncionarios.Items)
+                foreach (var item in new[] { DadosNome })
                 {
                     // Verificar se a altura da nova linha excede a área imprimível da página
                     if (y + rowHeight > e.MarginBounds.Bottom)

@@ -585,10 +585,9 @@ namespace Ponto_Fácil
             {
                 Resultado = "-"+Resultado;
             }
-            // SomaTotalAjustes is assigned, not added to, so after each call it holds only this
-            // day's value. The H fields read above are the ones CarregarDadosHoraJustificativa
-            // fills.
-            SomaTotalAjustes = Resultado == "00:00" ? TimeSpan.Zero : TimeSpan.Parse(Resultado);
+            // The H fields read above are the ones CarregarDadosHoraJustificativa fills. The day's
+            // value is added to SomaTotalAjustes once, by Concatenar, since this runs several
+            // times per day.
             MemJustificativaValor = Resultado;
             return Resultado;
         }

@@ -686,7 +686,7 @@ namespace Ponto_Fácil
                                 string filter2 = string.Format("Data = '{0}' AND fk_CodigoFuncionario = '{1}'", Data.AddDays(-1), SelectedValuecbbFuncionario);
                                 DataRow[] rows2 = dataTable.Select(filter2);
 
-                                if (rows.Length > 0)
+                                if (rows2.Length > 0)
                                 {
                                     foreach (DataRow row in rows2)
                                     {

@@ -61,13 +61,13 @@ namespace Ponto_Fácil
                         break;
                     }
                 }
-                // Reads Neutro from the row of the day before Data. It stays false when that row
-                // is absent.
+                // Reads Neutro from the row of the next day, the one that receives the punch. It
+                // stays false when that row is absent.
                 bool DiaAnteriorNeutro = false;
                 foreach (DataRow x in dataTable.Rows)
                 {
                     DateTime DT = x.Field<DateTime>("Data").Date;
-                    if (DT == Data.AddDays(-1))
+                    if (DT == Data.AddDays(1))
                     {
                         DiaAnteriorNeutro = x.Field<bool>("Neutro");
                         break;
@@ -76,9 +76,8 @@ namespace Ponto_Fácil
 
                 string SQL = "";
                 string SQL2 = "";
-                // When the first free slot of the next day is Ent1 and the day before Data is not
-                // Neutro, the next day is treated as having no stored record, and one is inserted
-                // instead of updated.
+                // When the first free slot of the next day is Ent1 and that day is not Neutro, it
+                // is treated as having no stored record, and one is inserted instead of updated.
                 if ((CampoVazio != "Ent1") || DiaAnteriorNeutro)
                 {
                     SQL = "UPDATE Registros SET " + CampoVazio + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
@@ -125,7 +124,7 @@ namespace Ponto_Fácil
                                     }
                                     string query2 = string.Format("Data = '{0}' AND fk_CodigoFuncionario = '{1}'", Data.AddDays(1), SelectedValuecbbFuncionario);
                                     DataRow[] result2 = dataTable.Select(query2);
-                                    if (result.Length != 0)
+                                    if (result2.Length != 0)
                                     {
                                         foreach (DataRow x in result2)
                                         {

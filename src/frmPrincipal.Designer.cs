@@ -18,6 +18,7 @@ namespace Ponto_Fácil
         private void InitializeComponent()
         {
             this.msPrincipal = new System.Windows.Forms.MenuStrip();
+            this.mnuEspelhoDePonto = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCadastros = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHorarios = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuListagemDeFuncionarios = new System.Windows.Forms.ToolStripMenuItem();
@@ -30,12 +31,19 @@ namespace Ponto_Fácil
             // msPrincipal
             // 
             this.msPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuEspelhoDePonto,
             this.mnuCadastros,
             this.mnuConfiguracoesEspeciais});
             this.msPrincipal.Location = new System.Drawing.Point(0, 0);
             this.msPrincipal.Name = "msPrincipal";
             this.msPrincipal.Size = new System.Drawing.Size(800, 24);
             this.msPrincipal.TabIndex = 0;
+            // 
+            // mnuEspelhoDePonto
+            // 
+            this.mnuEspelhoDePonto.Name = "mnuEspelhoDePonto";
+            this.mnuEspelhoDePonto.Text = "Espelho de Ponto";
+            this.mnuEspelhoDePonto.Click += new System.EventHandler(this.mnuEspelhoDePonto_Click);
             // 
             // mnuCadastros
             // 
@@ -100,6 +108,7 @@ namespace Ponto_Fácil
         #endregion
 
         private System.Windows.Forms.MenuStrip msPrincipal;
+        private System.Windows.Forms.ToolStripMenuItem mnuEspelhoDePonto;
         private System.Windows.Forms.ToolStripMenuItem mnuCadastros;
         private System.Windows.Forms.ToolStripMenuItem mnuHorarios;
         private System.Windows.Forms.ToolStripMenuItem mnuListagemDeFuncionarios;

@@ -13,6 +13,14 @@ namespace Ponto_Fácil
             InitializeComponent();
         }
 
+        /// <summary>
+        /// There is no user-profile system, so the mirror opens with the administrator profile.
+        /// </summary>
+        private void mnuEspelhoDePonto_Click(object sender, EventArgs e)
+        {
+            new frmEspelhoDePonto(true).Show();
+        }
+
         private void mnuHorarios_Click(object sender, EventArgs e)
         {
             new frmHorarios(true).Show();

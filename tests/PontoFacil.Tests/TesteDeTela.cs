@@ -69,6 +69,13 @@ namespace PontoFacil.Tests
                 "(3, 'Carla Dias', '333.444.555-66', '11111111111', '003', '103', 1, 1, 1, 1, 1);");
         }
 
+        /// <summary>The context menu the screen has just opened.</summary>
+        protected static ContextMenuStrip MenuAberto()
+        {
+            var abertos = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return abertos.Select(r => r.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);
+        }
+
         /// <summary>Raises a control's event the way Windows Forms does, through its On method.</summary>
         protected static void Evento(Control controle, string metodo, EventArgs argumentos)
         {
