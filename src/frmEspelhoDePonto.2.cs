@@ -573,6 +573,7 @@ namespace Ponto_Fácil
                                     Ajuste = MemJustificativaValor == "00:00" ? null : MemJustificativaValor,
                                     Carga = HCarga
                                 });
+                                SomaTotalAjustes += TimeSpan.Parse(MemJustificativaValor);
                             }
                             // lista is the same object as ListaEspelhoDePonto, so the insert below
                             // changes the list that is bound to the grid.

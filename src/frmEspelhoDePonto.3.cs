@@ -733,10 +733,10 @@ namespace Ponto_Fácil
             }
             
             // The justification and the day's schedule are loaded before the adjustment is
-            // computed and added to the period's total.
+            // computed.
             CarregarDadosHoraJustificativa(Data);
             PegarDadosHorarioCalculosdoDia(Data, dataTable);
-            SomaTotalAjustes += TimeSpan.Parse(CalculoHoraAjuste());
+            CalculoHoraAjuste();
 
             return data + " - " + até;
         }

@@ -586,8 +586,8 @@ namespace Ponto_Fácil
                 Resultado = "-"+Resultado;
             }
             // The H fields read above are the ones CarregarDadosHoraJustificativa fills. The day's
-            // value is added to SomaTotalAjustes once, by Concatenar, since this runs several
-            // times per day.
+            // final value is added to SomaTotalAjustes once, when its row is built, since this
+            // runs several times per day.
             MemJustificativaValor = Resultado;
             return Resultado;
         }

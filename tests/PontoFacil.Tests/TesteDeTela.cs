@@ -131,7 +131,13 @@ namespace PontoFacil.Tests
                 Mensagens.Add("inesperada: " + modal.Text + " " + texto?.GetValue(modal));
                 modal.DialogResult = DialogResult.Cancel;
             }
-            else respostas.Dequeue()(modal);
+            else
+            {
+                // Run from the window's own loop, not inside this tick, so that a message box the
+                // answer opens is answered in its turn.
+                Action<Form> resposta = respostas.Dequeue();
+                modal.BeginInvoke((MethodInvoker)(() => resposta(modal)));
+            }
             esperas = 0;
             atendidos.Add(modal);
         }

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace PontoFacil.Tests
 {
-    public class TesteEspelho : TesteDeTela
+    /// <summary>Ana's punches in December 2026, a holiday on the 8th, and the mirror they show.</summary>
+    public abstract class BaseEspelho : TesteDeTela
     {
         const string Registro = "INSERT INTO Registros (Data, fk_CodigoFuncionario, Ent1, Sai1, Ent2, Sai2, OriginalEnt1, OriginalSai1, OriginalEnt2, OriginalSai2, " +
             "HorarioEnt1, HorarioSai1, HorarioEnt2, HorarioSai2, Carga, ToleranciaExtra, ToleranciaFalta) VALUES ('{0} 00:00:00', {1}, {2}, {2}, " +
@@ -22,7 +23,7 @@ namespace PontoFacil.Tests
             Sql(string.Format(Registro, data, funcionario, batidas));
         }
 
-        public TesteEspelho()
+        protected BaseEspelho()
         {
             Cadastro();
             Batida("2026-12-01", 1, Batidas("08:20", "12:00", "13:00", "17:30"));
@@ -56,6 +57,10 @@ namespace PontoFacil.Tests
             DataGridViewRow linha = Grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Data"].Value.ToString().StartsWith(data));
             return linha.Cells[coluna].Value?.ToString();
         }
+    }
+
+    public class TesteEspelho : BaseEspelho
+    {
 
         [Fact]
         public void AtualizarCalculaCadaDiaEOsTotais()
