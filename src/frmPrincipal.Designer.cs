@@ -19,6 +19,7 @@ namespace Ponto_Fácil
         {
             this.msPrincipal = new System.Windows.Forms.MenuStrip();
             this.mnuEspelhoDePonto = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuReceberAFD = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCadastros = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHorarios = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuListagemDeFuncionarios = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,6 +33,7 @@ namespace Ponto_Fácil
             // 
             this.msPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuEspelhoDePonto,
+            this.mnuReceberAFD,
             this.mnuCadastros,
             this.mnuConfiguracoesEspeciais});
             this.msPrincipal.Location = new System.Drawing.Point(0, 0);
@@ -44,6 +46,12 @@ namespace Ponto_Fácil
             this.mnuEspelhoDePonto.Name = "mnuEspelhoDePonto";
             this.mnuEspelhoDePonto.Text = "Espelho de Ponto";
             this.mnuEspelhoDePonto.Click += new System.EventHandler(this.mnuEspelhoDePonto_Click);
+            // 
+            // mnuReceberAFD
+            // 
+            this.mnuReceberAFD.Name = "mnuReceberAFD";
+            this.mnuReceberAFD.Text = "Receber AFD";
+            this.mnuReceberAFD.Click += new System.EventHandler(this.mnuReceberAFD_Click);
             // 
             // mnuCadastros
             // 
@@ -109,6 +117,7 @@ namespace Ponto_Fácil
 
         private System.Windows.Forms.MenuStrip msPrincipal;
         private System.Windows.Forms.ToolStripMenuItem mnuEspelhoDePonto;
+        private System.Windows.Forms.ToolStripMenuItem mnuReceberAFD;
         private System.Windows.Forms.ToolStripMenuItem mnuCadastros;
         private System.Windows.Forms.ToolStripMenuItem mnuHorarios;
         private System.Windows.Forms.ToolStripMenuItem mnuListagemDeFuncionarios;

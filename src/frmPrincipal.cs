@@ -21,6 +21,11 @@ namespace Ponto_Fácil
             new frmEspelhoDePonto(true).Show();
         }
 
+        private void mnuReceberAFD_Click(object sender, EventArgs e)
+        {
+            new frmReceberAFD().Show();
+        }
+
         private void mnuHorarios_Click(object sender, EventArgs e)
         {
             new frmHorarios(true).Show();
