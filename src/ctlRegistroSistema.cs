@@ -139,6 +139,19 @@ namespace Ponto_Fácil
         }
 
 
+        /// <summary>
+        /// Fills _mdl from the first company and tells whether this copy is registered: its stored
+        /// Registro is not empty, equals the registration code of this machine, and its Validade
+        /// has not passed. Otherwise the program runs as the free edition.
+        /// </summary>
+        public bool SistemaRegistrado(mdlRegistroSistema _mdl)
+        {
+            PopularEmpresas(_mdl);
+            if (string.IsNullOrEmpty(_mdl.RegistroSistema) || _mdl.RegistroSistema != PegarRegistroConvertido(_mdl))
+                return false;
+            return DateTime.TryParse(_mdl.Validade, out DateTime validade) && validade.Date >= DateTime.Today;
+        }
+
         public void RegistrarDataInternet(mdlRegistroSistema _mdl)
         {
             string strSql = "UPDATE Empresas SET Web=@Web  WHERE Codigo=@Codigo;";

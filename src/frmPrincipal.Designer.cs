@@ -21,6 +21,7 @@ namespace Ponto_Fácil
             this.mnuEspelhoDePonto = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReceberAFD = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCadastros = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRegistroSistema = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHorarios = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuListagemDeFuncionarios = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFuncionariosDesativados = new System.Windows.Forms.ToolStripMenuItem();
@@ -35,7 +36,8 @@ namespace Ponto_Fácil
             this.mnuEspelhoDePonto,
             this.mnuReceberAFD,
             this.mnuCadastros,
-            this.mnuConfiguracoesEspeciais});
+            this.mnuConfiguracoesEspeciais,
+            this.mnuRegistroSistema});
             this.msPrincipal.Location = new System.Drawing.Point(0, 0);
             this.msPrincipal.Name = "msPrincipal";
             this.msPrincipal.Size = new System.Drawing.Size(800, 24);
@@ -86,6 +88,12 @@ namespace Ponto_Fácil
             this.mnuConfiguracoesEspeciais.Text = "Configurações Especiais";
             this.mnuConfiguracoesEspeciais.Click += new System.EventHandler(this.mnuConfiguracoesEspeciais_Click);
             // 
+            // mnuRegistroSistema
+            // 
+            this.mnuRegistroSistema.Name = "mnuRegistroSistema";
+            this.mnuRegistroSistema.Text = "Registro do Sistema";
+            this.mnuRegistroSistema.Click += new System.EventHandler(this.mnuRegistroSistema_Click);
+            // 
             // lblTitulo
             // 
             this.lblTitulo.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -123,6 +131,7 @@ namespace Ponto_Fácil
         private System.Windows.Forms.ToolStripMenuItem mnuListagemDeFuncionarios;
         private System.Windows.Forms.ToolStripMenuItem mnuFuncionariosDesativados;
         private System.Windows.Forms.ToolStripMenuItem mnuConfiguracoesEspeciais;
+        private System.Windows.Forms.ToolStripMenuItem mnuRegistroSistema;
         private System.Windows.Forms.Label lblTitulo;
     }
 }

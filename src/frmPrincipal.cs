@@ -8,9 +8,27 @@ namespace Ponto_Fácil
     /// </summary>
     public partial class frmPrincipal : Form
     {
+        /// <summary>
+        /// Free edition unless ctlRegistroSistema finds this copy registered.
+        /// </summary>
+        bool gratis = true;
+
         public frmPrincipal()
         {
             InitializeComponent();
+            VerificarEdicao();
+        }
+
+        private void VerificarEdicao()
+        {
+            gratis = !new ctlRegistroSistema().SistemaRegistrado(new mdlRegistroSistema());
+            Text = "Ponto Fácil" + (gratis ? " - Versão Gratuita" : " - PRO");
+        }
+
+        private void mnuRegistroSistema_Click(object sender, EventArgs e)
+        {
+            new frmRegistroSistema().ShowDialog();
+            VerificarEdicao();
         }
 
         /// <summary>
@@ -28,7 +46,7 @@ namespace Ponto_Fácil
 
         private void mnuHorarios_Click(object sender, EventArgs e)
         {
-            new frmHorarios(true).Show();
+            new frmHorarios(gratis).Show();
         }
 
         private void mnuListagemDeFuncionarios_Click(object sender, EventArgs e)
