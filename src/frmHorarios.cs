@@ -1025,6 +1025,7 @@ namespace Ponto_Fácil
                 cmdDel.ExecuteNonQuery();
                 conDeleteHorario.Close();
                 MessageBox.Show("Horário Excluido com sucesso", "SAP - Sistema de Apuramento de Ponto - Exclusão de Horário", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                clsLogSISTEMA.LogGeralSistema("Excluiu Horário - " + txtCodigo.Text + " - " + txtDescriçãoHorario.Text);
             }
             catch (Exception ex)
             {
@@ -1065,7 +1066,6 @@ namespace Ponto_Fácil
             else
             {
                 Excluir();
-                clsLogSISTEMA.LogGeralSistema("Excluiu Horário - " + txtCodigo.Text + " - " + txtDescriçãoHorario.Text);
                 LimparCadastrarHorario();
                 PopularDGVListagemHorarios();
             }
