@@ -69,6 +69,41 @@ namespace PontoFacil.Tests
                 "(3, 'Carla Dias', '333.444.555-66', '11111111111', '003', '103', 1, 1, 1, 1, 1);");
         }
 
+        /// <summary>
+        /// Presses the button that prints, confirms the print dialog, and reads back what the
+        /// PDF printer of this machine (CUPS with cups-pdf, see the README) made: its pages and text.
+        /// </summary>
+        protected (int paginas, string texto) Imprimir(Button imprimir)
+        {
+            string pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(pasta);
+            var antes = new HashSet<string>(Directory.GetFiles(pasta));
+            Quando<Form>(dialogo => dialogo.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+            imprimir.PerformClick();
+            TodasRespondidas();
+            for (int espera = 0; espera < 300; espera++)
+            {
+                string pdf = Directory.GetFiles(pasta).FirstOrDefault(f => !antes.Contains(f));
+                if (pdf != null)
+                {
+                    System.Threading.Thread.Sleep(500);
+                    string info = Comando("pdfinfo", pdf);
+                    int paginas = int.Parse(info.Split('\n').First(l => l.StartsWith("Pages:")).Substring(6).Trim());
+                    return (paginas, Comando("pdftotext", "-layout " + pdf + " -"));
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            throw new TimeoutException("Nenhum PDF impresso em " + pasta);
+        }
+
+        static string Comando(string programa, string argumentos)
+        {
+            var processo = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(programa, argumentos) { RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            string saida = processo.StandardOutput.ReadToEnd();
+            processo.WaitForExit();
+            return saida;
+        }
+
         /// <summary>The context menu the screen has just opened.</summary>
         protected static ContextMenuStrip MenuAberto()
         {
