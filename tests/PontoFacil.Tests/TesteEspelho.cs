@@ -81,6 +81,20 @@ namespace PontoFacil.Tests
         }
 
         [Fact]
+        public void ToleranciasArredondamAsNormaisEDiaCompensadoDescartaExtrasDeAte10Minutos()
+        {
+            Batida("2026-12-03", 1, Batidas("08:03", "12:00", "13:00", "17:00"));
+            Batida("2026-12-04", 1, Batidas("08:00", "12:00", "13:00", "17:07"));
+            Batida("2026-12-07", 1, Batidas("08:00", "12:00", "13:00", "17:20"));
+            Sql("UPDATE Registros SET Compensado = 1 WHERE Data IN ('2026-12-04 00:00:00', '2026-12-07 00:00:00')");
+            Atualizar();
+
+            Assert.Equal(new[] { "08:00", null, null }, new[] { "Normais", "Atrasos", "Extras" }.Select(c => Celula("03/12/26", c)));
+            Assert.Null(Celula("04/12/26", "Extras"));
+            Assert.Equal("00:20", Celula("07/12/26", "Extras"));
+        }
+
+        [Fact]
         public void EditarUmaBatidaPedeOMotivoGravaEMostraComAsterisco()
         {
             Atualizar();

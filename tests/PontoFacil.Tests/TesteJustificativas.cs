@@ -32,6 +32,10 @@ namespace PontoFacil.Tests
             {
                 Responder();
                 Campo<Button>(dialogo, "btnLancar").PerformClick();
+                Responder();
+                Lancar(dialogo, 4, "Consulta", "8:00", "", false);
+                Responder();
+                Lancar(dialogo, 10, "Atestado", null, null, false);
                 Lancar(dialogo, 3, "Atestado", null, null, false);
                 Lancar(dialogo, 4, "Consulta", "08:00", "10:00", true);
                 lancadas = Campo<DataGridView>(dialogo, "dgvJustificativas").RowCount;
@@ -39,7 +43,8 @@ namespace PontoFacil.Tests
             });
             Campo<Button>(Espelho, "btnJustificativa").PerformClick();
             Assert.Equal(2, lancadas);
-            Assert.Equal(new[] { "Selecione uma justificativa" }, Mensagens);
+            Assert.Equal(new[] { "Selecione uma justificativa", "Informe o início e o fim no formato HH:MM, ou marque Dia todo",
+                "A data tem que estar dentro do período 01/12/2026 à 09/12/2026" }, Mensagens);
 
             Atualizar();
             Assert.Equal(new[] { "Atestado", "08:00", null }, new[] { Celula("03/12/26", "Justificativa"), Celula("03/12/26", "Ajuste"), Celula("03/12/26", "Faltas") });
