@@ -31,11 +31,11 @@ namespace Ponto_Fácil
                 MessageBox.Show("Horário ou Formato de horário inválido. Use o formato HH:MM", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            TimeSpan total = EmMinutos(txtHora1.Text) + TimeSpan.FromMinutes(sinal * EmMinutos(txtHora2.Text).TotalMinutes);
+            TimeSpan total = sinal > 0 ? EmTempo(txtHora1.Text) + EmTempo(txtHora2.Text) : EmTempo(txtHora1.Text) - EmTempo(txtHora2.Text);
             lblResultado.Text = (total < TimeSpan.Zero ? "-" : "") + ((int)Math.Abs(total.TotalHours)).ToString("00") + ":" + Math.Abs(total.Minutes).ToString("00");
         }
 
-        private static TimeSpan EmMinutos(string hora)
+        private static TimeSpan EmTempo(string hora)
         {
             string[] partes = hora.Split(':');
             return TimeSpan.FromMinutes(int.Parse(partes[0]) * 60 + int.Parse(partes[1]));

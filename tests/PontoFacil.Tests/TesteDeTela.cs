@@ -114,7 +114,6 @@ namespace PontoFacil.Tests
         /// <summary>Raises a control's event the way Windows Forms does, through its On method.</summary>
         protected static void Evento(Control controle, string metodo, EventArgs argumentos)
         {
-            typeof(Control).Assembly.GetTypes();
             MethodInfo on = controle.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumentos.GetType() }, null)
                 ?? controle.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name == metodo && m.GetParameters().Length == 1);
             on.Invoke(controle, new object[] { argumentos });
