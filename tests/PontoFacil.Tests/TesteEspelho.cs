@@ -146,6 +146,13 @@ namespace PontoFacil.Tests
             MenuDoDia(2, 4, "Mover Marcação dia Posterior");
             Assert.Equal("17:00", Valor("SELECT Ent1 FROM Registros WHERE Data = '2026-12-03 00:00:00'"));
             Assert.Equal(DBNull.Value, Valor("SELECT Sai2 FROM Registros WHERE Data = '2026-12-02 00:00:00'"));
+
+            MenuDoDia(9, 2, "Mover Marcação dia Anterior");
+            Assert.Equal("23:30", Valor("SELECT Ent2 FROM Registros WHERE Data = '2026-12-08 00:00:00'"));
+            Assert.Equal(DBNull.Value, Valor("SELECT Sai1 FROM Registros WHERE Data = '2026-12-09 00:00:00'"));
+
+            MenuDoDia(2, 1, "Marcar Almoço Livre");
+            Assert.Equal("1|0", Valor("SELECT AlmoçoLivre || '|' || Compensado FROM Registros WHERE Data = '2026-12-02 00:00:00'"));
             Assert.Empty(Mensagens);
         }
 
