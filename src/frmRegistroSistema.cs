@@ -37,7 +37,6 @@ namespace Ponto_Fácil
 
         private void btnRegistrar_Click(object sender, EventArgs e)
         {
-            MostrarCodigo();
             if (txtChave.Text != ctl.PegarChave(mdl, txtCodigo.Text))
             {
                 MessageBox.Show("Chave de registro inválida, favor contactar o fornecedor", "Registro", MessageBoxButtons.OK, MessageBoxIcon.Warning);
