@@ -525,7 +525,7 @@ namespace Ponto_Fácil
                 var dataFinal = dtpFim.Value;
                 string dtInicioTrat = dataInicial.ToShortDateString();
                 string dtFimTrat = dataFinal.ToShortDateString();
-                List<DateTime> datas = ObterTodasAsDatas(dataInicial, dataFinal);
+                List<DateTime> datas = ObterTodasAsDatas(dataInicial.Date, dataFinal.Date);
 
                 using (OleDbConnection cn = new OleDbConnection(strConn))
                 {

@@ -77,6 +77,14 @@ namespace PontoFacil.Tests
             Assert.Null(Celula("08/12/26", "Normais"));
             Assert.Equal("01:30", Celula("09/12/26", "Noturno"));
             Assert.Equal(new[] { "17:30", "24:00", "16:10", "01:30" }, new[] { "Normais", "Faltas", "Extras", "Noturno" }.Select(c => Celula("Totais", c)));
+
+            // Pickers left at a time of day, as a user leaves them: the days stay whole dates.
+            Campo<DateTimePicker>(Espelho, "dtpInicio").Value = new DateTime(2026, 12, 1, 14, 30, 0);
+            Campo<DateTimePicker>(Espelho, "dtpFim").Value = new DateTime(2026, 12, 9, 9, 15, 0);
+            Atualizar();
+            Assert.Equal(10, Grade.RowCount);
+            Assert.Null(Celula("08/12/26 - Fer", "Faltas"));
+            Assert.Equal("24:00", Celula("Totais", "Faltas"));
             Assert.Empty(Mensagens);
         }
 
