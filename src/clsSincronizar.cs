@@ -11,7 +11,7 @@ namespace Ponto_Fácil
     internal class clsSincronizar
     {
         string accessConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=pfac.dat;Jet OLEDB:Database Password=<DB_PASSWORD>";
-        string sqlConnectionString = "Server=sync.example;Port=3306;Database=ponto_db;Uid=ponto_user;Pwd=<PASSWORD>;SslMode=none;Connection Timeout=20;";
+        string sqlConnectionString = "Server=sync.example,3306;Database=ponto_db;Uid=ponto_user;Pwd=<PASSWORD>;Encrypt=False;Connection Timeout=20;";
 
         void VerificaNet()
         {

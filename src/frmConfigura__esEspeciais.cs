@@ -14,6 +14,12 @@ namespace Ponto_Fácil
         /// </summary>
         const string _strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=pfac.dat;Jet OLEDB:Database Password=SENHA_DO_BANCO";
 
+        /// <summary>
+        /// Employee and justification of the listing shown in the grid, as keys and names. The
+        /// delete acts on these, not on the combo boxes as they are when it is clicked.
+        /// </summary>
+        string FuncionarioListado = "", JustificativaListada = "", NomeFuncionarioListado = "", NomeJustificativaListada = "";
+
         public frmConfiguraçõesEspeciais()
         {
             InitializeComponent();
@@ -153,6 +159,10 @@ namespace Ponto_Fácil
                             // The check column is unbound, so it survives a new DataSource.
                             // Rebuilding the rows resets every box to unchecked.
                             dgvJustificativasLançadas.DataSource = dados;
+                            FuncionarioListado = NomeFuncionarioConsulta;
+                            JustificativaListada = NomeJustificativaConsulta;
+                            NomeFuncionarioListado = cbbFuncionarios.Text;
+                            NomeJustificativaListada = cbbJustificativas.Text;
                             // AllowUserToAddRows is false, so RowCount has no placeholder row and
                             // equals the number of records found.
                             dgvJustificativasLançadas.ClearSelection();
@@ -335,10 +345,11 @@ namespace Ponto_Fácil
                     contadorAcoes++; // Incrementa o contador a cada exclusão
 
                     // Obtém os valores relevantes para a exclusão
-                    string NomeJustificativaConsulta = cbbJustificativas.SelectedValue.ToString();
+                    string NomeJustificativaConsulta = JustificativaListada;
                     // The grid row holds only Data, Nome and NomeEmpresa, so the employee and
-                    // justification keys come from the combo boxes as they are at click time.
-                    string NomeFuncionarioConsulta = cbbFuncionarios.SelectedValue.ToString();
+                    // justification keys are those of the listing, whatever the combo boxes
+                    // show now.
+                    string NomeFuncionarioConsulta = FuncionarioListado;
                     // Rows[row.Index] is the same row. The DateTime becomes text in the current
                     // culture's format before it is bound.
                     string DataParaApagar = dgvJustificativasLançadas.Rows[row.Index].Cells["Data"].Value.ToString();
@@ -388,9 +399,9 @@ namespace Ponto_Fácil
                     }
                     // Registra a exclusão no log
                     clsLogSISTEMA.LogGeralSistema(
-                        "Apagou Justificativas -  Funcionário: " + cbbFuncionarios.Text +
+                        "Apagou Justificativas -  Funcionário: " + NomeFuncionarioListado +
                         " - " + dtpInicio.Text + " - " + dtpFim.Text +
-                        " - Justificativa - " + cbbJustificativas.Text +
+                        " - Justificativa - " + NomeJustificativaListada +
                         " - Quantidade - " + contadorAcoes.ToString());
                 }
             }
@@ -398,7 +409,7 @@ namespace Ponto_Fácil
             // Exibe mensagem informativa ao final do processo
             MessageBox.Show(
                 "Foi apagado " + contadorAcoes.ToString() + " justificativas " +
-                cbbJustificativas.Text + " do funcionario " + cbbFuncionarios.Text +
+                NomeJustificativaListada + " do funcionario " + NomeFuncionarioListado +
                 ", do periodo " + dtpInicio.Value.ToShortDateString() + " até " +
                 dtpFim.Value.ToShortDateString(), "Apagou",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);

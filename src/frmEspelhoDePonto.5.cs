@@ -21,7 +21,7 @@ namespace Ponto_Fácil
             using (OleDbConnection conn = new OleDbConnection(strConn))
             {
                 conn.Open();
-                string query = "SELECT Codigo, Semana, Ent1, Sai1, Ent2, Sai2, Carga, Folga, Compensado, Fechamento, AlmoçoLivre , Compensado, ToleranciaExtra, ToleranciaFalta, SepararNoturna, NoturnoReduzido FROM Horarios";
+                string query = "SELECT Codigo, Semana, Ent1, Sai1, Ent2, Sai2, Carga, Folga, Compensado, Fechamento, AlmoçoLivre , Neutro, ToleranciaExtra, ToleranciaFalta, SepararNoturna, NoturnoReduzido FROM Horarios";
 
                 using (OleDbCommand command = new OleDbCommand(query, conn))
                 {
@@ -42,6 +42,7 @@ namespace Ponto_Fácil
                                 Fechamento = reader["Fechamento"].ToString(),
                                 AlmoçoLivre= reader["AlmoçoLivre"].ToString(),
                                 Compensado = reader["Compensado"].ToString(),
+                                Neutro = reader["Neutro"].ToString(),
                                 ToleranciaExtra = reader["ToleranciaExtra"].ToString(),
                                 ToleranciaFalta = reader["ToleranciaFalta"].ToString(),
                                 SepararNoturna = reader["SepararNoturna"].ToString(),

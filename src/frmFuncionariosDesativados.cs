@@ -147,6 +147,7 @@ namespace Ponto_Fácil
             catch (Exception erro)
             {
                 MessageBox.Show("ATENÇÃO!! Erro ao ativar novamente Funcionário no banco de dados \n\n\n " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cnn.Close();
 
             }
             // Clearing the hidden code and name means the next reactivation needs a fresh row

@@ -172,9 +172,9 @@ namespace Ponto_Fácil
 
         /// <summary>
         /// Works out the daily workload of the current row as the sum of its three entry/exit spans
-        /// and writes it to Carga as "hh:mm". If a span's entry or exit is null or empty, both
-        /// DateTimes keep their default value, so that span adds zero. Example: 08:00-12:00 and
-        /// 13:00-17:30 give 04:00 + 04:30 = 08:30.
+        /// and writes it to Carga as "hh:mm". If a span's entry or exit is not a time (null, empty
+        /// or "FOLGA"), both DateTimes keep their default value, so that span adds zero. Example:
+        /// 08:00-12:00 and 13:00-17:30 give 04:00 + 04:30 = 08:30.
         /// </summary>
         private void CalculoCarga()
         {
@@ -191,7 +191,7 @@ namespace Ponto_Fácil
             //CALCULO 1
             if (dgvCadastroHorario.CurrentRow.Cells["Ent1"].Value != null && dgvCadastroHorario.CurrentRow.Cells["Sai1"].Value != null)
             {
-                if (dgvCadastroHorario.CurrentRow.Cells["Ent1"].Value.ToString() != "" && dgvCadastroHorario.CurrentRow.Cells["Sai1"].Value.ToString() != "")
+                if (ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Ent1"].Value.ToString()) && ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Sai1"].Value.ToString()))
                 {
 
                     Ent1 = Convert.ToDateTime(dgvCadastroHorario.CurrentRow.Cells["Ent1"].Value);
@@ -215,7 +215,7 @@ namespace Ponto_Fácil
             //CALCULO 2
             if (dgvCadastroHorario.CurrentRow.Cells["Ent2"].Value != null && dgvCadastroHorario.CurrentRow.Cells["Sai2"].Value != null)
             {
-                if (dgvCadastroHorario.CurrentRow.Cells["Ent2"].Value.ToString() != "" && dgvCadastroHorario.CurrentRow.Cells["Sai2"].Value.ToString() != "")
+                if (ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Ent2"].Value.ToString()) && ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Sai2"].Value.ToString()))
                 {
 
                     Ent2 = Convert.ToDateTime(dgvCadastroHorario.CurrentRow.Cells["Ent2"].Value);
@@ -233,7 +233,7 @@ namespace Ponto_Fácil
             //CALCULO 3
             if (dgvCadastroHorario.CurrentRow.Cells["Ent3"].Value != null && dgvCadastroHorario.CurrentRow.Cells["Sai3"].Value != null)
             {
-                if (dgvCadastroHorario.CurrentRow.Cells["Ent3"].Value.ToString() != "" && dgvCadastroHorario.CurrentRow.Cells["Sai3"].Value.ToString() != "")
+                if (ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Ent3"].Value.ToString()) && ValidarHorario(dgvCadastroHorario.CurrentRow.Cells["Sai3"].Value.ToString()))
                 {
                     Ent3 = Convert.ToDateTime(dgvCadastroHorario.CurrentRow.Cells["Ent3"].Value);
                     Sai3 = Convert.ToDateTime(dgvCadastroHorario.CurrentRow.Cells["Sai3"].Value);
@@ -273,8 +273,8 @@ namespace Ponto_Fácil
 
             //TIMESPAN
             var CARGATOTAIS = cgsoma1 + cgsoma2 + cgsoma3;
-            // A zero total is not written, so the Carga cell keeps what it held before.
-            if (CARGATOTAIS != TimeSpan.Zero) dgvCadastroHorario.CurrentRow.Cells["Carga"].Value = CARGATOTAIS.ToString(@"hh\:mm");
+            // A zero total, a day with no complete span, empties Carga.
+            dgvCadastroHorario.CurrentRow.Cells["Carga"].Value = CARGATOTAIS != TimeSpan.Zero ? CARGATOTAIS.ToString(@"hh\:mm") : "";
 
         }
 
@@ -463,7 +463,7 @@ namespace Ponto_Fácil
         /// Keeps the Extras row in step with the checkbox. No key and unchecked: nothing is written
         /// and "" is returned. No key and checked: INSERT, returning the new identity. Key and
         /// checked: UPDATE, returning the same key. Key and unchecked: DELETE, returning "". On an
-        /// exception the message is shown and the key as it stood is returned.
+        /// exception the message is shown and null is returned, so the schedule is not saved.
         /// </summary>
         private string SalvarConfiguracaoExtras()
         {
@@ -570,6 +570,7 @@ namespace Ponto_Fácil
             catch (Exception ex)
             {
                 MessageBox.Show("ATENÇÃO!! Erro ao gravar Extras no banco de dados \n\n\n " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
             }
 
             return CodigoExtrasRetorno.ToString();
@@ -592,6 +593,7 @@ namespace Ponto_Fácil
             // field, which holds the key loaded for editing. This local carries the key it returns
             // into each weekday row.
             string fk_CodigoExtras = SalvarConfiguracaoExtras();
+            if (fk_CodigoExtras == null) return;
 
             //======================Salvar HORARIO ====================================================
 
@@ -880,7 +882,7 @@ namespace Ponto_Fácil
 
         /// <summary>
         /// Checking the box first also enables gpbExtras through its CheckedChanged handler. Only
-        /// the first matching row is read. Any error is swallowed, leaving the fields as they were.
+        /// the first matching row is read. An error is shown, and the fields stay as they were.
         /// </summary>
         private void PopularConfiguracaoExtras(string fk_CodigoExtras)
         {
@@ -931,8 +933,13 @@ namespace Ponto_Fácil
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("ATENÇÃO!! Erro ao carregar Extras do Horário \n\n\n " + ex.Message, "SAP - Sistema de Apuramento de Ponto", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                objConnect.Close();
             }
 
         }
@@ -995,20 +1002,24 @@ namespace Ponto_Fácil
             {
                 MessageBox.Show("ATENÇÃO!! Erro ao pegar codigo \n\n\n " + ex.Message, "SAP - Sistema de Apuramento de Ponto", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                objConnect.Close();
+            }
         }
 
         /// <summary>
         /// Deletes every weekday row that shares the loaded Codigo, not the row selected in the
-        /// list.
+        /// list, so the prompt names the loaded schedule. Returns true only when it was deleted.
         /// </summary>
-        private void Excluir()
+        private bool Excluir()
         {
-            string Descricao = dgvHorarios.CurrentRow.Cells["Descricao"].Value.ToString();
+            string Descricao = Original;
 
             // Button2 is the default, so pressing Enter answers No.
             if (MessageBox.Show("Deseja Excluir Horário " + Descricao + " ?", "Atenção, essa ação é irreversível", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "NO")
             {
-                return;
+                return false;
             }
 
             string strDel = "DELETE FROM Horarios " +
@@ -1026,10 +1037,12 @@ namespace Ponto_Fácil
                 conDeleteHorario.Close();
                 MessageBox.Show("Horário Excluido com sucesso", "SAP - Sistema de Apuramento de Ponto - Exclusão de Horário", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 clsLogSISTEMA.LogGeralSistema("Excluiu Horário - " + txtCodigo.Text + " - " + txtDescriçãoHorario.Text);
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("ATENÇÃO!! Erro ao EXCLUIR Horário \n\n\n " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -1063,9 +1076,8 @@ namespace Ponto_Fácil
             {
                 MessageBox.Show("Selecione algum Horário para Excluir", "Excluir", MessageBoxButtons.OK, MessageBoxIcon.Question);
             }
-            else
+            else if (Excluir())
             {
-                Excluir();
                 LimparCadastrarHorario();
                 PopularDGVListagemHorarios();
             }

@@ -232,7 +232,7 @@ namespace Ponto_Fácil
 
                 OleDbConnection objCon = new OleDbConnection(strCon);
 
-                OleDbDataAdapter da = new OleDbDataAdapter("SELECT Nome,codigo FROM Empresas WHERE Nome ORDER BY Nome", strCon);
+                OleDbDataAdapter da = new OleDbDataAdapter("SELECT Nome,codigo FROM Empresas WHERE Nome <> '' ORDER BY Nome", strCon);
 
 
                 da.Fill(dt);
@@ -259,7 +259,7 @@ namespace Ponto_Fácil
 
                 OleDbConnection objCon = new OleDbConnection(strCon);
 
-                OleDbDataAdapter da = new OleDbDataAdapter("SELECT Nome,codigo FROM Departamentos WHERE Nome ORDER BY Nome", strCon);
+                OleDbDataAdapter da = new OleDbDataAdapter("SELECT Nome,codigo FROM Departamentos WHERE Nome <> '' ORDER BY Nome", strCon);
 
 
                 da.Fill(dt);
@@ -409,13 +409,12 @@ namespace Ponto_Fácil
                 foreach (DataGridViewCell cell in row.Cells)
                 {
                     // Cells are matched by HeaderText, and hidden columns are still in row.Cells,
-                    // so CPF prints even though it is hidden on screen. Renaming a header in
-                    // configurarColunasGridFuncionarios changes what prints.
-                    if (cell.OwningColumn.HeaderText == "Nome" || cell.OwningColumn.HeaderText == "CPF" || cell.OwningColumn.HeaderText == "Identificador")
+                    // so CPF and PIS print even though they are hidden on screen. Renaming a
+                    // header in configurarColunasGridFuncionarios changes what prints.
+                    if (cell.OwningColumn.HeaderText == "Nome" || cell.OwningColumn.HeaderText == "CPF" || cell.OwningColumn.HeaderText == "PIS")
                     {
-                        // Nome takes 200, CPF 100 + 20, Identificador 100. With 100-unit left
-                        // margins that places them at 100, 300 and 420, the same x as the
-                        // headings.
+                        // Nome takes 200, CPF 100 + 20, PIS 100. With 100-unit left margins that
+                        // places them at 100, 300 and 420, the same x as the headings.
                         int cellWidth = (cell.OwningColumn.HeaderText == "Nome") ? 200 : 100;
 
                         string cellText = cell.Value?.ToString();

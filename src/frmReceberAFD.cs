@@ -100,7 +100,7 @@ namespace Ponto_Fácil
             using (OleDbConnection connectionDAT = new OleDbConnection(_strConn))
             {
                 connectionDAT.Open();
-                string query = "SELECT Codigo, Semana, Ent1, Sai1, Ent2, Sai2, Carga, Folga, Compensado, Fechamento, AlmoçoLivre , Compensado, ToleranciaExtra, ToleranciaFalta, SepararNoturna, NoturnoReduzido FROM Horarios";
+                string query = "SELECT Codigo, Semana, Ent1, Sai1, Ent2, Sai2, Carga, Folga, Compensado, Fechamento, AlmoçoLivre , Neutro, ToleranciaExtra, ToleranciaFalta, SepararNoturna, NoturnoReduzido FROM Horarios";
 
                 using (OleDbCommand commandDAT = new OleDbCommand(query, connectionDAT))
                 {
@@ -118,6 +118,7 @@ namespace Ponto_Fácil
                                 Sai2 = reader["Sai2"].ToString(),
                                 Carga = reader["Carga"].ToString(),
                                 Folga = reader["Folga"].ToString(),
+                                Neutro = reader["Neutro"].ToString(),
                                 Fechamento = reader["Fechamento"].ToString(),
                                 AlmoçoLivre = reader["AlmoçoLivre"].ToString(),
                                 Compensado = reader["Compensado"].ToString(),
@@ -266,7 +267,9 @@ namespace Ponto_Fácil
                     ListaBatidasRejeitadas.Clear();
                     foreach (RegistroPonto regist in ListaDeRegistros)   // **** PARA CADA REGISTRO DO AFD ***
                     {
-                        string CodigoUsuarioCrachá = "";
+                        // "0" until an employee's PIS matches, so with no employees loaded the
+                        // punch is rejected too.
+                        string CodigoUsuarioCrachá = "0";
                         string CodigoHorarioUsuario = "";
                         // Value is set before the record is handled, so rejected and duplicate
                         // punches show the same position as the last write.

@@ -47,6 +47,7 @@ namespace PontoFacil.Tests
         [Fact]
         public void ImportaAsBatidasDosFuncionariosERejeitaPisDesconhecidoEDuplicada()
         {
+            Sql("UPDATE Horarios SET Neutro = 1 WHERE Semana = 'Terça'");
             var tela = Abrir();
             Assert.Equal(Path.GetFullPath("AFD.txt"), Campo<TextBox>(tela, "txtCaminhoArquivoAFD").Text);
             Responder();
@@ -63,6 +64,7 @@ namespace PontoFacil.Tests
             Assert.Equal(new[] { "01/12/2026 08:00 99999999999 Pis sem cadastro", "01/12/2026 12:00 12345678901 Batida Duplicada", "32/12/2026 08:00 12345678901 Data ou Hora inválida" }, motivos);
             Assert.Equal("08:00|12:00|13:00|17:00|08:00|08:00", Valor("SELECT Ent1 || '|' || Sai1 || '|' || Ent2 || '|' || Sai2 || '|' || HorarioEnt1 || '|' || Carga FROM Registros WHERE fk_CodigoFuncionario = 1 AND Data = '2026-12-01 00:00:00'"));
             Assert.Equal("09:00|18:00", Valor("SELECT Ent1 || '|' || Sai1 FROM Registros WHERE fk_CodigoFuncionario = 3"));
+            Assert.Equal("1|0", Valor("SELECT group_concat(Neutro, '|') FROM (SELECT Neutro FROM Registros WHERE fk_CodigoFuncionario = 1 ORDER BY Data LIMIT 2)"));
             Assert.Equal(3L, Valor("SELECT COUNT(*) FROM Registros WHERE fk_CodigoFuncionario = 1"));
             Assert.Equal("8", Campo<Label>(tela, "lblRegistrosImportados").Text);
 
@@ -73,6 +75,27 @@ namespace PontoFacil.Tests
             Campo<Button>(espelho, "btnAtualizar").PerformClick();
             var dia = Campo<DataGridView>(espelho, "dgvEspelhoDePonto").Rows[1];
             Assert.Equal(new object[] { "08:00", "12:00", "13:00", "17:00", "08:00" }, new[] { "Ent1", "Sai1", "Ent2", "Sai2", "Normais" }.Select(c => dia.Cells[c].Value));
+        }
+
+        [Fact]
+        public void SemFuncionariosAtivosTodasAsBatidasSaoRejeitadas()
+        {
+            Sql("UPDATE Funcionarios SET Ativo = 0");
+            var tela = Abrir();
+            Responder();
+            Responder();
+            string[] motivos = null;
+            Quando<frmBatidasRejeitadas>(lista =>
+            {
+                motivos = Campo<DataGridView>(lista, "dgvBatidasRejeitadas").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Motivo"].Value).Distinct().ToArray();
+                lista.Close();
+            });
+            Campo<Button>(tela, "btnImportar").PerformClick();
+
+            TodasRespondidas();
+            Assert.Equal("Nenhum registro encontrado na tabela funcionario.", Mensagens[0]);
+            Assert.Equal(new[] { "Pis sem cadastro" }, motivos);
+            Assert.Equal(0L, Valor("SELECT COUNT(*) FROM Registros"));
         }
 
         [Fact]

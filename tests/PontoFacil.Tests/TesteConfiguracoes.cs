@@ -52,6 +52,8 @@ namespace PontoFacil.Tests
             Assert.Equal(2, grade.RowCount);
 
             Campo<Button>(tela, "btnSelecionarTodos").PerformClick();
+            // Another employee picked after the listing: the delete still acts on the listed one.
+            Campo<ComboBox>(tela, "cbbFuncionarios").Text = "Carla Dias";
             Responder(DialogResult.Yes);
             Responder();
             var apagar = Campo<LinkLabel>(tela, "lkApagarJustificativasSelecionadas");
@@ -59,8 +61,9 @@ namespace PontoFacil.Tests
 
             TodasRespondidas();
             Assert.StartsWith("Foi apagado 2 justificativas Atestado do funcionario Ana Souza", Mensagens[1]);
-            Assert.Equal(0, grade.RowCount);
+            Assert.Equal(0L, Valor("SELECT COUNT(*) FROM JustificativasLancadas WHERE fk_CodigoFuncionario = 1 AND fk_CodigoJustificativa = 1"));
             Assert.Equal(2L, Valor("SELECT COUNT(*) FROM JustificativasLancadas"));
+            Assert.Equal(1, grade.RowCount);
         }
     }
 }

@@ -80,6 +80,8 @@ namespace PontoFacil.Tests
             Campo<RadioButton>(tela, "rbTodosFuncionarios").Checked = true;
             Assert.Equal(new[] { "Ana Souza", "Bruno Lima", "Carla Dias" }, Nomes());
             Assert.Equal("Funcionários: 3", Campo<GroupBox>(tela, "gbListagemFuncionarios").Text);
+            Assert.Equal(new object[] { "ACME Ltda", "Produção" }, new[] { "cbbEmpresa", "cbbDepartamento" }
+                .Select(c => ((System.Data.DataRowView)Campo<ComboBox>(tela, c).Items[0])["Nome"]));
             Assert.Empty(Mensagens);
         }
     }

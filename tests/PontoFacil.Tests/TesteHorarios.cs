@@ -66,11 +66,17 @@ namespace PontoFacil.Tests
             Assert.Equal(7L, Valor("SELECT COUNT(*) FROM Horarios WHERE Codigo = 2 AND Descricao = 'Noturno 2'"));
             Assert.Equal("06:30", Valor("SELECT Carga FROM Horarios WHERE Codigo = 2 AND Semana = 'Segunda'"));
 
+            // The prompt names the loaded schedule, not the row selected in the list, and a No
+            // keeps it loaded.
             Editar(horarios);
+            var lista = Campo<DataGridView>(horarios, "dgvHorarios");
+            lista.CurrentCell = lista.Rows[0].Cells["Descricao"];
             Responder(DialogResult.No);
             Campo<Button>(horarios, "btnExcluir").PerformClick();
+            Assert.Equal("Deseja Excluir Horário Noturno 2 ?", Mensagens.Last());
             Assert.Equal(7L, Valor("SELECT COUNT(*) FROM Horarios WHERE Codigo = 2"));
             Assert.DoesNotContain("Excluiu Horário", File.ReadAllText("LogSistema.txt"));
+            Assert.Equal("Noturno 2", Campo<TextBox>(horarios, "txtDescriçãoHorario").Text);
             Editar(horarios);
             Responder(DialogResult.Yes);
             Responder();
@@ -78,6 +84,21 @@ namespace PontoFacil.Tests
             Assert.Equal(0L, Valor("SELECT COUNT(*) FROM Horarios WHERE Codigo = 2"));
             Assert.Contains("Excluiu Horário - 2 - Noturno 2", File.ReadAllText("LogSistema.txt"));
             TodasRespondidas();
+        }
+
+        [Fact]
+        public void CargaSomaSoOsParesDeHorariosEFicaVaziaSemEles()
+        {
+            Sql("UPDATE Horarios SET Ent2 = 'FOLGA' WHERE Semana = 'Segunda'");
+            var horarios = Abrir(true);
+            Editar(horarios);
+            var semana = Campo<DataGridView>(horarios, "dgvCadastroHorario");
+            int Dia(string nome) => semana.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Semana"].Value == nome).Index;
+            Digitar(semana, Dia("Segunda"), "Sai1", "11:00");
+            Assert.Equal("03:00", semana.Rows[Dia("Segunda")].Cells["Carga"].Value);
+            foreach (string coluna in new[] { "Ent1", "Sai1", "Ent2", "Sai2" }) Digitar(semana, Dia("Terça"), coluna, "");
+            Assert.Equal("", semana.Rows[Dia("Terça")].Cells["Carga"].Value);
+            Assert.Empty(Mensagens);
         }
 
         [Fact]
@@ -120,6 +141,13 @@ namespace PontoFacil.Tests
             Assert.True(Campo<CheckBox>(horarios, "ckbHabilitarConfguracaoExtras").Checked);
             Assert.Equal("50", Campo<TextBox>(horarios, "txtPORCENTAGEMextrasSEGUNDA").Text);
             TodasRespondidas();
+
+            // Extras that cannot be read are reported, not left silently at their defaults.
+            Sql("ALTER TABLE Extras DROP COLUMN Folga2");
+            Responder();
+            Editar(horarios);
+            TodasRespondidas();
+            Assert.StartsWith("ATENÇÃO!! Erro ao carregar Extras do Horário", Mensagens.Last());
         }
     }
 }

@@ -35,6 +35,7 @@ namespace PontoFacil.Tests
             Assert.Contains("Listagem de Funcionários", texto);
             Assert.Contains("Ana Souza", texto);
             Assert.Contains("Carla Dias", texto);
+            Assert.Contains("12345678901", texto);
         }
     }
 }
