@@ -150,7 +150,8 @@ namespace Ponto_Fácil
                     string DataConcatenada = dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Data"].Value.ToString();
                     string DataCortada = Convert.ToDateTime(DataConcatenada.Substring(0, 8)).ToShortDateString();
                     // The * marks an edited cell in the grid. It is removed so that the comparison
-                    // and the stored value are the bare HH:MM.
+                    // and the stored value are the bare HH:MM; JaEditada remembers it.
+                    bool JaEditada = BatidaAntesDaEdicao.Contains("*");
                     BatidaAntesDaEdicao = BatidaAntesDaEdicao.Replace("*", "");
                     teste = teste.Replace("*", "");
 
@@ -174,11 +175,12 @@ namespace Ponto_Fácil
                             {
                                 string query = "";
 
-                                // When Ent1 is the only punch among the first two pairs and it was
-                                // the one edited, the day is inserted as a new Registros row with
-                                // the employee's schedule copied into it. Every other case updates
-                                // the existing row.
-                                if (ValorDaEnt1 != "" && ValorDaSai1 == "" && ValorDaEnt2 == "" && ValorDaSai2 == "" && ColunaEditada == "Ent1")
+                                // When Ent1 is the only punch among the first two pairs, it was
+                                // the one edited and the day has no Registros row yet, the day is
+                                // inserted as a new row with the employee's schedule copied into
+                                // it. Every other case updates the existing row.
+                                if (ValorDaEnt1 != "" && ValorDaSai1 == "" && ValorDaEnt2 == "" && ValorDaSai2 == "" && ColunaEditada == "Ent1"
+                                    && !dataTable.AsEnumerable().Any(dr => dr.Field<DateTime>("Data").Date == Convert.ToDateTime(DataCortada)))
                                 {
                                     string HorarioFuncionarioCod = "";
                                     // If the selected employee is not in the list,
@@ -329,7 +331,8 @@ namespace Ponto_Fácil
                         CarregaListaMotivosAlteracao();
                         FazerCalculodoDiaAposAlteracao(e);
                     }
-                    if (dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null &&
+                    // A cancelled or unchanged edit keeps the * only if the cell had it before.
+                    if (JaEditada && dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null &&
                     !dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Contains("*"))
                     {
                         dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value += "*";
@@ -408,6 +411,9 @@ namespace Ponto_Fácil
         {
             if (e.Control is TextBox textBox)
             {
+                // The grid reuses one editing TextBox, so the filter is detached first; otherwise
+                // it piles up and stays on the other columns.
+                textBox.KeyPress -= TextBox_KeyPress;
                 if (dgvEspelhoDePonto.CurrentCell.OwningColumn.Name == "Ent1" ||
                     dgvEspelhoDePonto.CurrentCell.OwningColumn.Name == "Sai1" ||
                     dgvEspelhoDePonto.CurrentCell.OwningColumn.Name == "Ent2" ||

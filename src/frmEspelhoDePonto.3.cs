@@ -286,8 +286,8 @@ namespace Ponto_Fácil
                             TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioEnt1);
                             TimeSpan Ent1Time2 = TimeSpan.Parse(Ent1);
 
-                            // Calcular a diferença de tempo
-                            TimeSpan diffTime1 = Ent1Time2 - Ent1Time1;
+                            // Calcular a diferença de tempo: arriving early is overtime.
+                            TimeSpan diffTime1 = Ent1Time1 - Ent1Time2;
 
                             // Verificar se a diferença de tempo é maior que a tolerância
                             if (diffTime1 > toleranciaExtraTimeSpan)
@@ -305,8 +305,8 @@ namespace Ponto_Fácil
                             TimeSpan HHorarioTime1 = TimeSpan.Parse(HHorarioSai1);
                             TimeSpan SaidaTime = TimeSpan.Parse(Sai1);
 
-                            // Calcular a diferença de tempo
-                            TimeSpan diffTime = HHorarioTime1 - SaidaTime;
+                            // Calcular a diferença de tempo: leaving late is overtime.
+                            TimeSpan diffTime = SaidaTime - HHorarioTime1;
 
                             // Verificar se a diferença de tempo é maior que a tolerância
                             if (diffTime > toleranciaExtraTimeSpan)
@@ -317,11 +317,8 @@ namespace Ponto_Fácil
 
                         }
                     }
-                    if (Sai2 == "" && HHorarioSai2 != "" && Sai1 != "")
-                    { 
-                        TimeSpan totalHoras = TimeSpan.Parse(HHorarioSai2) - TimeSpan.Parse(HHorarioEnt2);
-                        ToleranciaExtra += totalHoras;
-                    }
+                    // A scheduled afternoon that was not punched is missed time, which
+                    // CalculoHoraAtraso counts; it adds no overtime.
                 HoraExtra = ToleranciaExtra;
                 }
                 
@@ -928,8 +925,8 @@ namespace Ponto_Fácil
             {
                 TotalDesconto = Carga1 + Carga2 + Carga3 + TimeSpan.Parse(MemJustificativaValor);
             }
-
-            TotalDesconto = Carga1 + Carga2 + Carga3;
+            else
+                TotalDesconto = Carga1 + Carga2 + Carga3;
 
             // Normal hours are capped at the daily load.
             if (TotalDesconto > HCargaTotal)

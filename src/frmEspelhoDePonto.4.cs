@@ -33,6 +33,7 @@ namespace Ponto_Fácil
                 int logoHeight = 100; // Altura da imagem em pixels
                 // The logo is stretched to 100 by 100 whatever its own proportions are.
                 e.Graphics.DrawImage(logo, new Rectangle(5, 5, logoWidth, logoHeight));
+                logo.Dispose();
             }
             ///////////////IMPRIME EMPRESA/////////////////////
             string DadosEmpresaNomeEmpresa = EmpresaNome;
@@ -111,13 +112,16 @@ namespace Ponto_Fácil
                 e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x, y + rowHeight);
                 x += columnWidth;
             }
+            // The employee row starts at the left margin, one row below the headers.
+            x = e.MarginBounds.Left;
+            y += rowHeight;
             ////////////////////////////////////////////////////
 
             ///////////////// IMPRIMIR OS VALORES DAS LINHAS /////////////////////////////////
-            int rowIndex = 0;
             bool primeiraLinha = true;
 
-            // The first pass draws the employee row; every later pass draws one grid row.
+            // The first pass draws the employee row; every later pass draws one grid row, from the
+            // field rowIndex, so each page goes on where the previous one stopped.
             while (primeiraLinha || rowIndex < dataGridView.Rows.Count)
             {
                 if (primeiraLinha)
@@ -130,7 +134,7 @@ namespace Ponto_Fácil
                         return;
                     }
 
-                    e.Graphics.DrawString(cbbFuncionarios.SelectedItem?.ToString(), font, System.Drawing.Brushes.Black, x, y);
+                    e.Graphics.DrawString(cbbFuncionarios.Text, font, System.Drawing.Brushes.Black, x, y);
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x + dataGridView.Width, y);
                     y += rowHeight;
 
@@ -181,6 +185,13 @@ namespace Ponto_Fácil
 
             /////////////////////////////////////////////////////////
             /// ///////////////// IMPRIME HORA DO RELATÓRIO FINAL /////////////////////////////////
+            // The footer takes the page's last two lines; rows that reach them send it to the next
+            // page.
+            if (rowIndex >= dataGridView.Rows.Count && y > e.MarginBounds.Bottom - 2 * rowHeight)
+            {
+                e.HasMorePages = true;
+                return;
+            }
             if (rowIndex >= dataGridView.Rows.Count)
             {
                 // Reached only once every row is drawn, so the print time and signatures go on the
@@ -227,6 +238,7 @@ namespace Ponto_Fácil
                 int logoWidth = 100; // Largura da imagem em pixels
                 int logoHeight = 100; // Altura da imagem em pixels
                 e.Graphics.DrawImage(logo, new Rectangle(5, 5, logoWidth, logoHeight));
+                logo.Dispose();
             }
             ///////////////IMPRIME EMPRESA/////////////////////
             string DadosEmpresaNomeEmpresa = EmpresaNome;
@@ -311,11 +323,13 @@ namespace Ponto_Fácil
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x, y + rowHeight);
                     x += columnWidth;
                 }
+                x = e.MarginBounds.Left;
+                y += rowHeight;
                 ////////////////////////////////////////////////////
 
-                /////////////////IMPRIME TODOS OS NOMES DOS FUNCIONARIOS//////////////////////////
+                /////////////////IMPRIME O NOME DO FUNCIONARIO DA PAGINA//////////////////////////
                 ///
-                foreach (var item in cbbFuncionarios.Items)
+                foreach (var item in new[] { DadosNome })
                 {
                     // Verificar se a altura da nova linha excede a área imprimível da página
                     if (y + rowHeight > e.MarginBounds.Bottom)
@@ -323,8 +337,8 @@ namespace Ponto_Fácil
                         e.HasMorePages = true;
                         return;
                     }
-                    // Each combo item is printed through its ToString, one row each, with a rule
-                    // drawn across the grid width.
+                    // The page's employee is printed on one row, with a rule drawn across the
+                    // grid width.
                     e.Graphics.DrawString(item.ToString(), font, System.Drawing.Brushes.Black, x, y);
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x + dataGridView.Width, y);
                     y += rowHeight;
@@ -386,10 +400,11 @@ namespace Ponto_Fácil
 
                 if (ckbImprimirTodos.Checked)
                 {
-                    // One employee per call. HasMorePages stays true until the counter reaches
-                    // Items.Count.
+                    // One employee per call, each from its first row. HasMorePages stays true
+                    // until the counter reaches Items.Count.
                     VoidImprimirContadorListafkFuncionarios++;
                     e.HasMorePages = true;
+                    rowIndex = 0;
                     if (VoidImprimirContadorListafkFuncionarios >= cbbFuncionarios.Items.Count)
                     {
                         e.HasMorePages = false;
@@ -421,6 +436,7 @@ namespace Ponto_Fácil
                 int logoWidth = 100; // Largura da imagem em pixels
                 int logoHeight = 100; // Altura da imagem em pixels
                 e.Graphics.DrawImage(logo, new Rectangle(5, 5, logoWidth, logoHeight));
+                logo.Dispose();
             }
             ///////////////IMPRIME EMPRESA/////////////////////
             string DadosEmpresaNomeEmpresa = EmpresaNome;
@@ -537,6 +553,8 @@ namespace Ponto_Fácil
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x, y + rowHeight);
                     x += columnWidth;
                 }
+                x = xc;
+                y += rowHeight;
                 ////////////////////////////////////////////////////
 
                 /////////////////IMPRIME O NOME DO FUNCIONARIO DA PAGINA//////////////////////////
@@ -593,6 +611,13 @@ namespace Ponto_Fácil
                 /////////////////////////////////////////////////////////
 
                 /// ///////////////// IMPRIME HORA DO RELATÓRIO FINAL /////////////////////////////////
+                // The footer takes the page's last two lines; rows that reach them send it to the
+                // next page, for the same employee.
+                if (rowIndex >= dataGridView.Rows.Count && y > e.MarginBounds.Bottom - 2 * rowHeight)
+                {
+                    e.HasMorePages = true;
+                    return;
+                }
                 if (rowIndex >= dataGridView.Rows.Count)
                 {
                     string textoData = "Data: " + DateTime.Now.ToShortDateString() + " " + "Hora: " + DateTime.Now.ToShortTimeString();

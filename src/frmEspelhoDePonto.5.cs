@@ -603,9 +603,11 @@ namespace Ponto_Fácil
             {
                 if (e.RowIndex >= 1 && e.ColumnIndex >= 1 && e.ColumnIndex <= 6)
                 {                   
-                    // Seleciona apenas o célula clicada
+                    // Seleciona apenas o célula clicada, and makes its row the current one, which
+                    // the menu's handlers recalculate.
                     dgvEspelhoDePonto.ClearSelection();
                     dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
+                    dgvEspelhoDePonto.CurrentCell = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
                     string Pegadata = dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Data"].Value.ToString();
                     DateTime Data = Convert.ToDateTime(Pegadata.Substring(0, 8)).Date;
@@ -639,6 +641,8 @@ namespace Ponto_Fácil
                     // Context menu for right-click
                     ContextMenuStrip contextMenu = new ContextMenuStrip();
                     contextMenu.ShowImageMargin = false; // Desligar a faixa cinza da direita onde normalmente apareceriam ícones
+                    // Released once closed, after the clicked item has run.
+                    contextMenu.Closed += (s, args) => BeginInvoke(new MethodInvoker(contextMenu.Dispose));
                     contextMenu.Items.Add(Compensado, null, (s, args) => Opcao1Compensado_Click(s, args, Data,Compensado));
                     contextMenu.Items.Add(AlmocoLivre, null, (s, args) => Opcao2AlmocoLivre_Click(s, args, Data, AlmocoLivre));
                     contextMenu.Items.Add(Neutro, null, (s, args) => Opcao3Neutro_Click(s, args, Data, Neutro));

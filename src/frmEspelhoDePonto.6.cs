@@ -634,11 +634,12 @@ namespace Ponto_Fácil
             string updateQueryBatida = "UPDATE Registros SET " + CampoLivre + "=@QualBatida, " + CampoAnterior + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
             string updateQueryBatidaAtual = "UPDATE Registros SET " + CampoAnteriorLogs + "=@QualBatida, " + CampoAtual + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
 
-            // An empty Ent1 means the previous day has no punches. In that case its Registros row
-            // is taken to exist only when the day is marked neutral; otherwise a new row is
-            // inserted with the punch as Ent1. The single | evaluates both sides, but with two
-            // bools it gives the same result as ||.
-            if (CampoLivre != "Ent1" | NeutroDiaAnterior)
+            // An empty Ent1 with no other punch means the previous day has no punches. In that
+            // case its Registros row is taken to exist only when the day is marked neutral;
+            // otherwise a new row is inserted with the punch as Ent1. The single | evaluates both
+            // sides, but with bools it gives the same result as ||.
+            bool AtualizaDiaAnterior = CampoLivre != "Ent1" | NeutroDiaAnterior | campos.Any(c => c != CampoLivre && !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex - 1].Cells[c].Value?.ToString()));
+            if (AtualizaDiaAnterior)
             {
 
                 using (OleDbConnection connection = new OleDbConnection(strConn))
@@ -702,6 +703,7 @@ namespace Ponto_Fácil
                             catch (Exception erro4)
                             {
                                 MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
                             finally
                             {
@@ -780,6 +782,7 @@ namespace Ponto_Fácil
                         catch (Exception erro4)
                         {
                             MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         finally
                         {
@@ -791,12 +794,15 @@ namespace Ponto_Fácil
 
 
 
-            // Moving the Ent1 punch deletes the current day's whole Registros row, including any
-            // later punches and flags stored in it.
-            if (CampoAnteriorLogs == "Ent1")
+            // Moving the Ent1 punch, or any punch after an insert (which leaves the current day
+            // untouched), deletes the current day's whole Registros row, with its flags, when no
+            // other punch is left in it; otherwise only the moved slot is cleared.
+            if (CampoAnteriorLogs == "Ent1" || !AtualizaDiaAnterior)
             {
                 //EXCLUI
                 string QueryDelete = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                if (campos.Any(c => !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex].Cells[c].Value?.ToString())))
+                    QueryDelete = "UPDATE Registros SET " + CampoAnteriorLogs + "=NULL, " + CampoAtual + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                 using (OleDbConnection connection = new OleDbConnection(strConn))
                 {
                     using (OleDbCommand command = new OleDbCommand(QueryDelete, connection))

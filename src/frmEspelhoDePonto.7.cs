@@ -76,9 +76,10 @@ namespace Ponto_Fácil
 
                 string SQL = "";
                 string SQL2 = "";
-                // When the first free slot of the next day is Ent1 and that day is not Neutro, it
-                // is treated as having no stored record, and one is inserted instead of updated.
-                if ((CampoVazio != "Ent1") || DiaAnteriorNeutro)
+                // When the first free slot of the next day is Ent1, it holds no other punch and that
+                // day is not Neutro, it is treated as having no stored record, and one is inserted
+                // instead of updated.
+                if ((CampoVazio != "Ent1") || DiaAnteriorNeutro || Validar.Any(x => x != CampoVazio && !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[x].Value?.ToString())))
                 {
                     SQL = "UPDATE Registros SET " + CampoVazio + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     // Clears both the moved slot and its original on the row for Data.
@@ -101,8 +102,8 @@ namespace Ponto_Fácil
                                 cmd2.Parameters.AddWithValue("@Batida", DBNull.Value);
                                 cmd2.Parameters.AddWithValue("@Data", Data.ToShortDateString());
                                 cmd2.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
-                                // Errors are only shown in a message box. The method still
-                                // continues to the delete and the recalculation below.
+                                // Errors are shown in a message box and stop the move, so the
+                                // delete below never runs after a failed write.
                                 try
                                 {
                                     conn.Open();
@@ -136,6 +137,7 @@ namespace Ponto_Fácil
                                 catch (Exception er)
                                 {
                                     MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + er.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    return;
                                 }
                                 finally
                                 {
@@ -217,6 +219,7 @@ namespace Ponto_Fácil
                             catch (Exception er)
                             {
                                 MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + er.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
                             finally
                             {
@@ -225,11 +228,15 @@ namespace Ponto_Fácil
                         }
                     }
                 }
-                // Runs after the update or insert. Whenever the punch came from Ent1, the whole
-                // record of Data for this employee is deleted, not just the slot.
-                if (Original == "Ent1")
+                // Runs after the update or insert. Whenever the punch came from Ent1, or was
+                // inserted (SQL2 empty: the record of Data is untouched so far), the whole record
+                // of Data for this employee is deleted when no other punch is left in it;
+                // otherwise only the moved slot is cleared.
+                if (Original == "Ent1" || SQL2 == "")
                 {
                     String SQL4 = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    if (Validar.Any(x => !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex].Cells[x].Value?.ToString())))
+                        SQL4 = "UPDATE Registros SET " + Original + "=NULL, " + OriginaApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     using (OleDbConnection conn = new OleDbConnection(strConn))
                     {
                         using (OleDbCommand cmd = new OleDbCommand(SQL4, conn))

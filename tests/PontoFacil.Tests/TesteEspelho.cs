@@ -102,19 +102,28 @@ namespace PontoFacil.Tests
             Assert.Equal("00:20", Celula("07/12/26", "Extras"));
         }
 
+        void Editar(int linha, string coluna, string valor)
+        {
+            Grade.CurrentCell = Grade.Rows[linha].Cells[coluna];
+            Grade.BeginEdit(false);
+            Grade.EditingControl.Text = valor;
+            Grade.EndEdit();
+        }
+
         [Fact]
         public void EditarUmaBatidaPedeOMotivoGravaEMostraComAsterisco()
         {
             Atualizar();
+            // Cancelled: nothing saved, no asterisk.
+            Quando<frmAlterarBatida>(dialogo => Campo<Button>(dialogo, "btnCancelar").PerformClick());
+            Editar(1, "Ent1", "08:10");
+            Assert.Equal("08:20", Celula("01/12/26", "Ent1"));
             Quando<frmAlterarBatida>(dialogo =>
             {
                 Campo<TextBox>(dialogo, "txtMotivo").Text = "Esqueceu de bater";
                 Campo<Button>(dialogo, "btnConfirmar").PerformClick();
             });
-            Grade.CurrentCell = Grade.Rows[1].Cells["Ent1"];
-            Grade.BeginEdit(false);
-            Grade.EditingControl.Text = "08:00";
-            Grade.EndEdit();
+            Editar(1, "Ent1", "08:00");
 
             TodasRespondidas();
             Assert.Equal("Esqueceu de bater", Valor("SELECT MotivoEnt1 FROM Registros WHERE Data = '2026-12-01 00:00:00'"));
@@ -123,18 +132,28 @@ namespace PontoFacil.Tests
             Assert.Equal("08:00*", Celula("01/12/26", "Ent1"));
             Evento(Grade, "OnCellMouseEnter", new DataGridViewCellEventArgs(1, 1));
             Assert.Equal("Esqueceu de bater", Grade.Rows[1].Cells["Ent1"].ToolTipText);
+
+            // A day without a row gets one when its Ent1 is typed, and keeps that one when Ent1
+            // is changed again.
+            for (int vez = 0; vez < 2; vez++)
+            {
+                Quando<frmAlterarBatida>(dialogo => Campo<Button>(dialogo, "btnConfirmar").PerformClick());
+                Editar(4, "Ent1", vez == 0 ? "08:00" : "08:05");
+            }
+            TodasRespondidas();
+            Assert.Equal("08:05", Valor("SELECT group_concat(Ent1) FROM Registros WHERE Data = '2026-12-04 00:00:00'"));
         }
 
         void MenuDoDia(int linha, int coluna, string item)
         {
             Evento(Grade, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(coluna, linha, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
-            Grade.CurrentCell = Grade.Rows[linha].Cells[coluna];
             MenuAberto().Items.Cast<ToolStripItem>().Single(i => i.Text.Trim() == item).PerformClick();
         }
 
         [Fact]
         public void MenuDoDiaMarcaNeutroCompensadoEMoveBatidas()
         {
+            Batida("2026-12-07", 1, Batidas("08:00", "12:30", "13:30", "17:00"));
             Atualizar();
 
             MenuDoDia(3, 1, "Marcar Neutro");
@@ -143,8 +162,15 @@ namespace PontoFacil.Tests
 
             MenuDoDia(1, 1, "Marcar Compensado");
             Assert.Equal(true, Valor("SELECT Compensado FROM Registros WHERE Data = '2026-12-01 00:00:00'"));
+            Assert.Null(Celula("01/12/26", "Extras"));
             MenuDoDia(1, 1, "Desmarcar Compensado");
             Assert.Equal(false, Valor("SELECT Compensado FROM Registros WHERE Data = '2026-12-01 00:00:00'"));
+            Assert.Equal("00:30", Celula("01/12/26", "Extras"));
+
+            // A lunch taken half an hour later is no overtime with Almoço Livre.
+            Assert.Equal("00:30", Celula("07/12/26", "Extras"));
+            MenuDoDia(7, 1, "Marcar Almoço Livre");
+            Assert.Null(Celula("07/12/26", "Extras"));
 
             MenuDoDia(1, 1, "Mover Marcação pra Direita  ->");
             Assert.Equal("12:00|08:20", Valor("SELECT Ent1 || '|' || Sai1 FROM Registros WHERE Data = '2026-12-01 00:00:00'"));
@@ -162,6 +188,51 @@ namespace PontoFacil.Tests
             MenuDoDia(2, 1, "Marcar Almoço Livre");
             Assert.Equal("1|0", Valor("SELECT AlmoçoLivre || '|' || Compensado FROM Registros WHERE Data = '2026-12-02 00:00:00'"));
             Assert.Empty(Mensagens);
+        }
+
+        [Fact]
+        public void MoverBatidaDeDiaMantemAsOutrasBatidasEDesisteSeAGravacaoFalha()
+        {
+            Atualizar();
+            string Dia(string data) => Valor("SELECT group_concat(ifnull(Ent1, '-') || ' ' || ifnull(Sai1, '-') || ' ' || ifnull(Ent2, '-') || ' ' || ifnull(Sai2, '-') || ' ' || ifnull(Ent3, '-'), ' / ') FROM Registros WHERE Data = '" + data + " 00:00:00'") as string;
+
+            // Ent1 goes to the previous day; the day keeps its other punches.
+            MenuDoDia(2, 1, "Mover Marcação dia Anterior");
+            Assert.Equal("08:20 12:00 13:00 17:30 07:50", Dia("2026-12-01"));
+            Assert.Equal("- 12:00 13:00 17:00 -", Dia("2026-12-02"));
+            // Back to that day's empty Ent1: its row is updated, not doubled.
+            MenuDoDia(1, 5, "Mover Marcação dia Posterior");
+            Assert.Equal("07:50 12:00 13:00 17:00 -", Dia("2026-12-02"));
+            Assert.Equal("08:20 12:00 13:00 17:30 -", Dia("2026-12-01"));
+            // Into a day without a row: inserted there and cleared here.
+            MenuDoDia(2, 4, "Mover Marcação dia Posterior");
+            Assert.Equal("17:00 - - - -", Dia("2026-12-03"));
+            Assert.Equal("07:50 12:00 13:00 - -", Dia("2026-12-02"));
+
+            // A write that fails leaves both days as they were.
+            const string Bloquear = "DROP TRIGGER IF EXISTS bloqueado; CREATE TRIGGER bloqueado BEFORE UPDATE ON Registros WHEN NEW.Data = '{0} 00:00:00' BEGIN SELECT RAISE(ABORT, 'banco bloqueado'); END;";
+            Sql(string.Format(Bloquear, "2026-12-08"));
+            Responder();
+            MenuDoDia(9, 1, "Mover Marcação dia Anterior");
+            Sql(string.Format(Bloquear, "2026-12-09"));
+            Responder();
+            MenuDoDia(8, 1, "Mover Marcação dia Posterior");
+            TodasRespondidas();
+            Assert.All(Mensagens, m => Assert.EndsWith("banco bloqueado", m));
+            Assert.Equal("22:00 23:30 - - -", Dia("2026-12-09"));
+            Assert.Equal("08:00 12:00 - - -", Dia("2026-12-08"));
+        }
+
+        [Fact]
+        public void AlmocoLivreSoComAManhaContaAtrasoEExtraPelaManha()
+        {
+            Batida("2026-12-03", 1, Batidas("08:20", "11:50"));
+            Batida("2026-12-04", 1, Batidas("07:40", "12:15"));
+            Sql("UPDATE Registros SET AlmoçoLivre = 1 WHERE Data IN ('2026-12-03 00:00:00', '2026-12-04 00:00:00')");
+            Atualizar();
+
+            Assert.Equal(new[] { "04:30", null }, new[] { "Atrasos", "Extras" }.Select(c => Celula("03/12/26", c)));
+            Assert.Equal(new[] { "04:00", "00:35" }, new[] { "Atrasos", "Extras" }.Select(c => Celula("04/12/26", c)));
         }
 
         [Fact]
