@@ -12,7 +12,7 @@ namespace Ponto_Fácil
     {
         /// <summary>
         /// Draws one page for the employee selected in the combo. It returns with HasMorePages set
-        /// whenever the next row would cross the bottom margin.
+        /// whenever the next row, or the footer, would cross the bottom margin.
         /// </summary>
         private void ImprimeBatidasDataGradView2(DataGridView dataGridView, string titulo, PrintPageEventArgs e)
         {

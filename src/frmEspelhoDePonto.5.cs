@@ -603,10 +603,10 @@ namespace Ponto_Fácil
             {
                 if (e.RowIndex >= 1 && e.ColumnIndex >= 1 && e.ColumnIndex <= 6)
                 {                   
-                    // Seleciona apenas o célula clicada, and makes its row the current one, which
-                    // the menu's handlers recalculate.
+                    // Seleciona apenas o célula clicada
                     dgvEspelhoDePonto.ClearSelection();
                     dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
+                    // Its row becomes the current one, which the menu's handlers recalculate.
                     dgvEspelhoDePonto.CurrentCell = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
                     string Pegadata = dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Data"].Value.ToString();
