@@ -173,8 +173,8 @@ namespace Ponto_Fácil
             this.btnSelecionarTodos.TabIndex = 397;
             this.btnSelecionarTodos.UseVisualStyleBackColor = false;
             this.btnSelecionarTodos.Click += new System.EventHandler(this.btnSelecionarTodos_Click);
-            this.btnSelecionarTodos.MouseLeave += new System.EventHandler(this.btnSalvar_MouseLeave);
-            this.btnSelecionarTodos.MouseHover += new System.EventHandler(this.btnSalvar_MouseHover);
+            this.btnSelecionarTodos.MouseLeave += new System.EventHandler(this.btnSelecionarTodos_MouseLeave);
+            this.btnSelecionarTodos.MouseHover += new System.EventHandler(this.btnSelecionarTodos_MouseHover);
             // 
             // btnDesmarcarTodos
             // 
@@ -189,8 +189,8 @@ namespace Ponto_Fácil
             this.btnDesmarcarTodos.TabIndex = 398;
             this.btnDesmarcarTodos.UseVisualStyleBackColor = false;
             this.btnDesmarcarTodos.Click += new System.EventHandler(this.btnDesmarcarTodos_Click);
-            this.btnDesmarcarTodos.MouseLeave += new System.EventHandler(this.button1_MouseLeave);
-            this.btnDesmarcarTodos.MouseHover += new System.EventHandler(this.button1_MouseHover);
+            this.btnDesmarcarTodos.MouseLeave += new System.EventHandler(this.btnDesmarcarTodos_MouseLeave);
+            this.btnDesmarcarTodos.MouseHover += new System.EventHandler(this.btnDesmarcarTodos_MouseHover);
             // 
             // lkApagarJustificativasSelecionadas
             // 
@@ -540,7 +540,7 @@ namespace Ponto_Fácil
             this.ckbHabilitarBackup.TabIndex = 0;
             this.ckbHabilitarBackup.Text = "Habilitar backup remoto";
             this.ckbHabilitarBackup.UseVisualStyleBackColor = true;
-            this.ckbHabilitarBackup.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ckbHabilitarBackup.CheckedChanged += new System.EventHandler(this.ckbHabilitarBackup_CheckedChanged);
             // 
             // frmConfiguraçõesEspeciais
             // 

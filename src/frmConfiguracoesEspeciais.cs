@@ -418,37 +418,33 @@ namespace Ponto_Fácil
             ConsultarJustificativasLancadas();
         }
         /// <summary>
-        /// Wired in the designer to btnSelecionarTodos. It shows that button's caption label only
-        /// while the pointer hovers.
+        /// Shows the button's caption label only while the pointer hovers.
         /// </summary>
-        private void btnSalvar_MouseHover(object sender, EventArgs e)
+        private void btnSelecionarTodos_MouseHover(object sender, EventArgs e)
         {
             lblSelecionarTodos.Visible = true;
         }
 
-        private void btnSalvar_MouseLeave(object sender, EventArgs e)
+        private void btnSelecionarTodos_MouseLeave(object sender, EventArgs e)
         {
             lblSelecionarTodos.Visible = false;
         }
 
-        /// <summary>
-        /// Wired in the designer to btnDesmarcarTodos.
-        /// </summary>
-        private void button1_MouseHover(object sender, EventArgs e)
+        private void btnDesmarcarTodos_MouseHover(object sender, EventArgs e)
         {
             lblDesmarcarTodos.Visible = true;
         }
 
-        private void button1_MouseLeave(object sender, EventArgs e)
+        private void btnDesmarcarTodos_MouseLeave(object sender, EventArgs e)
         {
             lblDesmarcarTodos.Visible = false;
         }
 
         /// <summary>
-        /// Wired to ckbHabilitarBackup. The user and password boxes start disabled in the designer
-        /// and then follow the check box.
+        /// The user and password boxes start disabled in the designer and then follow the check
+        /// box.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void ckbHabilitarBackup_CheckedChanged(object sender, EventArgs e)
         {
             if (ckbHabilitarBackup.Checked)
             {

@@ -798,7 +798,7 @@ namespace Ponto_Fácil
             return todasAsDatas;
         }
    
-        private void BtnFechar_Click(object sender, EventArgs e)
+        private void btnFechar_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -242,7 +242,7 @@ namespace Ponto_Fácil
             this.btnMiniaturaHorario.Size = new System.Drawing.Size(80, 23);
             this.btnMiniaturaHorario.TabIndex = 9;
             this.btnMiniaturaHorario.Text = "Horário";
-            this.btnMiniaturaHorario.Click += new System.EventHandler(this.button1_Click);
+            this.btnMiniaturaHorario.Click += new System.EventHandler(this.btnMiniaturaHorario_Click);
             // 
             // btnImprimir
             // 
@@ -276,7 +276,7 @@ namespace Ponto_Fácil
             this.btnFechar.Size = new System.Drawing.Size(80, 23);
             this.btnFechar.TabIndex = 12;
             this.btnFechar.Text = "Fechar";
-            this.btnFechar.Click += new System.EventHandler(this.BtnFechar_Click);
+            this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
             // 
             // dgvEspelhoDePonto
             // 

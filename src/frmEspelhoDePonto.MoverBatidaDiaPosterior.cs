@@ -272,7 +272,7 @@ namespace Ponto_Fácil
         /// <summary>
         /// Shows the work schedule of the selected employee in a modal window.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnMiniaturaHorario_Click(object sender, EventArgs e)
         {
             if (cbbFuncionarios.Items.Count == 0)
             {

@@ -230,7 +230,7 @@ namespace Ponto_Fácil
             this.btnExcluir.TabIndex = 343;
             this.btnExcluir.UseVisualStyleBackColor = false;
             this.btnExcluir.Visible = false;
-            this.btnExcluir.Click += new System.EventHandler(this.button1_Click);
+            this.btnExcluir.Click += new System.EventHandler(this.btnExcluir_Click);
             // 
             // label24
             // 
@@ -262,7 +262,7 @@ namespace Ponto_Fácil
             this.btnSalvar.TabIndex = 342;
             this.btnSalvar.UseVisualStyleBackColor = false;
             this.btnSalvar.Visible = false;
-            this.btnSalvar.Click += new System.EventHandler(this.button2_Click);
+            this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
             // 
             // lblExcluir
             // 
@@ -1317,7 +1317,7 @@ namespace Ponto_Fácil
             this.btnFechar.Size = new System.Drawing.Size(41, 41);
             this.btnFechar.TabIndex = 359;
             this.btnFechar.UseVisualStyleBackColor = false;
-            this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click_1);
+            this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
             // 
             // frmHorarios
             // 

@@ -1065,10 +1065,7 @@ namespace Ponto_Fácil
             }
         }
 
-        /// <summary>
-        /// Handler of btnExcluir.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnExcluir_Click(object sender, EventArgs e)
         {
             // Codigo is set only when a schedule is double-clicked for editing, so selecting it in
             // the list is not enough.
@@ -1102,10 +1099,7 @@ namespace Ponto_Fácil
 
         }
 
-        /// <summary>
-        /// Handler of btnSalvar.
-        /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnSalvar_Click(object sender, EventArgs e)
         {
             SalvarHorario();
         }
@@ -1131,10 +1125,6 @@ namespace Ponto_Fácil
         }
 
         private void btnFechar_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFechar_Click_1(object sender, EventArgs e)
         {
             this.Close();
         }

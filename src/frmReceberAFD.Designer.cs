@@ -278,7 +278,7 @@ namespace Ponto_Fácil
             this.btnSair.Size = new System.Drawing.Size(30, 31);
             this.btnSair.TabIndex = 360;
             this.btnSair.UseVisualStyleBackColor = false;
-            this.btnSair.Click += new System.EventHandler(this.button1_Click);
+            this.btnSair.Click += new System.EventHandler(this.btnSair_Click);
             // 
             // label7
             // 

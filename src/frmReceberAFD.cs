@@ -599,7 +599,7 @@ namespace Ponto_Fácil
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSair_Click(object sender, EventArgs e)
         {
             Close();
         }
