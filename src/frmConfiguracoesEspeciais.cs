@@ -167,7 +167,7 @@ namespace Ponto_Fácil
                             // equals the number of records found.
                             dgvJustificativasLançadas.ClearSelection();
                             // Atualiza a quantidade
-                            lblTotaljustificativaEncontrada.Text = "Total de Justificativas: " + Convert.ToString(dgvJustificativasLançadas.RowCount);
+                            lblTotaljustificativaEncontrada.Text = "Total de Justificativas: " + dgvJustificativasLançadas.RowCount;
 
                         }
                     }

@@ -126,7 +126,7 @@ namespace Ponto_Fácil
                         if (diffTime > toleranciaExtraTimeSpan)
                         {
                             // Se for maior, adicionar a diferença de tempo ao HoraExtra
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime.TotalMinutes);
+                            ToleranciaExtra += diffTime;
                         }
                     }
 
@@ -146,7 +146,7 @@ namespace Ponto_Fácil
                         if (diffTime > toleranciaExtraTimeSpan)
                         {
                             // Se for maior, adicionar a diferença de tempo ao HoraExtra
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime.TotalMinutes);
+                            ToleranciaExtra += diffTime;
                         }
                     }
 
@@ -166,7 +166,7 @@ namespace Ponto_Fácil
                         if (diffTime > toleranciaExtraTimeSpan)
                         {
                             // Se for maior, adicionar a diferença de tempo ao HoraExtra
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime.TotalMinutes);
+                            ToleranciaExtra += diffTime;
                         }
                     }
 
@@ -186,7 +186,7 @@ namespace Ponto_Fácil
                         if (diffTime > toleranciaExtraTimeSpan)
                         {
                             // Se for maior, adicionar a diferença de tempo ao HoraExtra
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime.TotalMinutes);
+                            ToleranciaExtra += diffTime;
                         }
                     }
                     // When one half of the schedule has no times, the time worked in that
@@ -312,7 +312,7 @@ namespace Ponto_Fácil
                             if (diffTime > toleranciaExtraTimeSpan)
                             {
                                 // Se for maior, adicionar a diferença de tempo ao HoraExtra
-                                ToleranciaExtra += TimeSpan.FromMinutes(diffTime.TotalMinutes);
+                                ToleranciaExtra += diffTime;
                             }
 
                         }

@@ -31,7 +31,7 @@ namespace Ponto_Fácil
                 // 6, or both the new value and BatidaAntesDaEdicao are non-empty.
                 if (e.RowIndex >= 1 && e.ColumnIndex >= 1 && e.ColumnIndex <= 6 || teste != "" && BatidaAntesDaEdicao != "")
                 {
-                    var ColunaEditada = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+                    var ColunaEditada = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
                     string ValorDaEnt1 = dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Ent1"].Value == null ? "" :
                         dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Ent1"].Value.ToString();
@@ -590,13 +590,13 @@ namespace Ponto_Fácil
                             ClassEspelhoDePonto novoTotal = new ClassEspelhoDePonto
                             {
                                 Data = "Totais",
-                                Normais = string.Format("{0:00}:{1:00}", (int)SomaTotalNormais.TotalHours, (int)SomaTotalNormais.Minutes),
+                                Normais = string.Format("{0:00}:{1:00}", (int)SomaTotalNormais.TotalHours, SomaTotalNormais.Minutes),
                                 Faltas = ((int)SomaTotalFaltas.TotalHours).ToString("00") + ":" + SomaTotalFaltas.Minutes.ToString("00"),
                                 Atrasos = ((int)SomaTotalAtrasos.TotalHours).ToString("00") + ":" + SomaTotalAtrasos.Minutes.ToString("00"),
                                 Extras = ((int)SomaTotalExtras.TotalHours).ToString("00") + ":" + SomaTotalExtras.Minutes.ToString("00"),
                                 Noturno = ((int)SomaTotalNoturno.TotalHours).ToString("00") + ":" + SomaTotalNoturno.Minutes.ToString("00"),
-                                Carga = string.Format("{0:00}:{1:00}", (int)SomaTotalCargas.TotalHours, (int)SomaTotalCargas.Minutes),
-                                Ajuste = string.Format("{0:00}:{1:00}", (int)SomaTotalAjustes.TotalHours, (int)SomaTotalAjustes.Minutes)
+                                Carga = string.Format("{0:00}:{1:00}", (int)SomaTotalCargas.TotalHours, SomaTotalCargas.Minutes),
+                                Ajuste = string.Format("{0:00}:{1:00}", (int)SomaTotalAjustes.TotalHours, SomaTotalAjustes.Minutes)
                             };
                             // The totals row goes in at index 0, so it is always the grid's first
                             // row. That is why day rows start at index 1 in the end-edit check.

@@ -52,7 +52,7 @@ namespace Ponto_Fácil
             Point DadosFuncionariopoint = new Point(300, 10);
             e.Graphics.DrawString(DadosFuncionario, DadosFuncionariofont, DadosFuncionariobrush, DadosFuncionariopoint);
 
-            string DadosDepartamento = cbbDepartamento.Text.ToString();
+            string DadosDepartamento = cbbDepartamento.Text;
             Font DadosDepartamentofont = new Font("Arial", 20, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDepartamentobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDepartamentopoint = new Point(550, 30);
@@ -64,7 +64,7 @@ namespace Ponto_Fácil
             Point DadosReferentepoint = new Point(550, 55);
             e.Graphics.DrawString(DadosReferente, DadosReferentefont, DadosReferentebrush, DadosReferentepoint);
 
-            string DadosDataInicio = dtpInicio.Text.ToString();
+            string DadosDataInicio = dtpInicio.Text;
             Font DadosDataIniciofont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataIniciobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             // The end date starts 80 units to the right, so the start date text has to fit within
@@ -72,7 +72,7 @@ namespace Ponto_Fácil
             Point DadosDataIniciopoint = new Point(720, 55);
             e.Graphics.DrawString(DadosDataInicio, DadosDataIniciofont, DadosDataIniciobrush, DadosDataIniciopoint);
 
-            string DadosDataFim = dtpFim.Text.ToString();
+            string DadosDataFim = dtpFim.Text;
             Font DadosDataFimfont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataFimbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDataFimpoint = new Point(800, 55);
@@ -81,7 +81,7 @@ namespace Ponto_Fácil
 
 
 
-            string DadosNome = cbbFuncionarios.Text.ToString();
+            string DadosNome = cbbFuncionarios.Text;
             Font DadosNomefont = new Font("Arial", 15, FontStyle.Italic, GraphicsUnit.Pixel);
             SolidBrush DadosNomebrush = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
             Point DadosNomepoint = new Point(300, 30);
@@ -255,7 +255,7 @@ namespace Ponto_Fácil
             Point DadosFuncionariopoint = new Point(300, 10);
             e.Graphics.DrawString(DadosFuncionario, DadosFuncionariofont, DadosFuncionariobrush, DadosFuncionariopoint);
 
-            string DadosDepartamento = cbbDepartamento.Text.ToString();
+            string DadosDepartamento = cbbDepartamento.Text;
             Font DadosDepartamentofont = new Font("Arial", 20, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDepartamentobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDepartamentopoint = new Point(550, 30);
@@ -267,24 +267,24 @@ namespace Ponto_Fácil
             Point DadosReferentepoint = new Point(550, 55);
             e.Graphics.DrawString(DadosReferente, DadosReferentefont, DadosReferentebrush, DadosReferentepoint);
 
-            string DadosDataInicio = dtpInicio.Text.ToString();
+            string DadosDataInicio = dtpInicio.Text;
             Font DadosDataIniciofont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataIniciobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDataIniciopoint = new Point(720, 55);
             e.Graphics.DrawString(DadosDataInicio, DadosDataIniciofont, DadosDataIniciobrush, DadosDataIniciopoint);
 
-            string DadosDataFim = dtpFim.Text.ToString();
+            string DadosDataFim = dtpFim.Text;
             Font DadosDataFimfont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataFimbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDataFimpoint = new Point(800, 55);
             e.Graphics.DrawString(DadosDataFim, DadosDataFimfont, DadosDataFimbrush, DadosDataFimpoint);
             ///////////////////////////////////////////
 
-            bool zecagesus = true;
-            while (zecagesus)
+            bool continuarImprimindo = true;
+            while (continuarImprimindo)
             {
 
-                string DadosNome = cbbFuncionarios.Text.ToString();
+                string DadosNome = cbbFuncionarios.Text;
 
                 if (ckbImprimirTodos.Checked)
                 {
@@ -393,7 +393,7 @@ namespace Ponto_Fácil
                     e.Graphics.DrawString(textoLinha, font, System.Drawing.Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Bottom - sizeHora.Height - sizeTexto3.Height); e.Graphics.DrawString(textoLinhav2, font, System.Drawing.Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Bottom - sizeHora.Height - sizeTexto3.Height + 500);
                     e.Graphics.DrawString(textoLinhav3, font, System.Drawing.Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Bottom - sizeHora.Height);
                     if (!ckbImprimirTodos.Checked)
-                        zecagesus = false;
+                        continuarImprimindo = false;
                 }
                 /////////////////////////////////////////////////////////
                 /// ///////////////// IMPRIME PROXIMAS PAGINAS PARA TODOS OS FUNCIONARIOS/////////////////////////////////
@@ -408,7 +408,7 @@ namespace Ponto_Fácil
                     if (VoidImprimirContadorListafkFuncionarios >= cbbFuncionarios.Items.Count)
                     {
                         e.HasMorePages = false;
-                        zecagesus = false;
+                        continuarImprimindo = false;
                     }
                     return;
                 }
@@ -453,7 +453,7 @@ namespace Ponto_Fácil
             Point DadosFuncionariopoint = new Point(300, 10);
             e.Graphics.DrawString(DadosFuncionario, DadosFuncionariofont, DadosFuncionariobrush, DadosFuncionariopoint);
 
-            string DadosDepartamento = cbbDepartamento.Text.ToString();
+            string DadosDepartamento = cbbDepartamento.Text;
             Font DadosDepartamentofont = new Font("Arial", 20, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDepartamentobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDepartamentopoint = new Point(550, 30);
@@ -465,20 +465,20 @@ namespace Ponto_Fácil
             Point DadosReferentepoint = new Point(550, 55);
             e.Graphics.DrawString(DadosReferente, DadosReferentefont, DadosReferentebrush, DadosReferentepoint);
 
-            string DadosDataInicio = dtpInicio.Text.ToString();
+            string DadosDataInicio = dtpInicio.Text;
             Font DadosDataIniciofont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataIniciobrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDataIniciopoint = new Point(720, 55);
             e.Graphics.DrawString(DadosDataInicio, DadosDataIniciofont, DadosDataIniciobrush, DadosDataIniciopoint);
 
-            string DadosDataFim = dtpFim.Text.ToString();
+            string DadosDataFim = dtpFim.Text;
             Font DadosDataFimfont = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
             SolidBrush DadosDataFimbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             Point DadosDataFimpoint = new Point(800, 55);
             e.Graphics.DrawString(DadosDataFim, DadosDataFimfont, DadosDataFimbrush, DadosDataFimpoint);
             ///////////////////////////////////////////
 
-            bool zecagesus = true;
+            bool continuarImprimindo = true;
 
             // These lists are rebuilt on every page call. The position in them,
             // VoidImprimirContadorListafkFuncionarios, is kept between calls, so the item order of
@@ -506,10 +506,10 @@ namespace Ponto_Fácil
 
 
 
-            while (zecagesus)
+            while (continuarImprimindo)
             {
 
-                string DadosNome = cbbFuncionarios.Text.ToString();
+                string DadosNome = cbbFuncionarios.Text;
 
                 if (ckbImprimirTodos.Checked)
                 {
@@ -636,7 +636,7 @@ namespace Ponto_Fácil
                     // With a single employee the loop ends after the footer. In all-employees mode
                     // the block below decides.
                     if (!ckbImprimirTodos.Checked)
-                        zecagesus = false;
+                        continuarImprimindo = false;
                 }
                 /////////////////////////////////////////////////////////
                 /// ///////////////// IMPRIME PROXIMAS PAGINAS PARA TODOS OS FUNCIONARIOS/////////////////////////////////
@@ -652,7 +652,7 @@ namespace Ponto_Fácil
                     if (VoidImprimirContadorListafkFuncionarios >= cbbFuncionarios.Items.Count)
                     {
                         e.HasMorePages = false;
-                        zecagesus = false;
+                        continuarImprimindo = false;
                     }
                     return;
                 }

@@ -255,7 +255,7 @@ namespace Ponto_Fácil
                 // Only the first 8 characters of column 0 are taken as the date. Only cells whose
                 // text contains '*' get a tooltip.
                 string Data = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[0].Value.ToString().Substring(0,8);
-                string QualBatida = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+                string QualBatida = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
                 DataGridViewCell cell = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (cell.Value != null && cell.Value.ToString().Contains("*"))
                 {
@@ -506,20 +506,20 @@ namespace Ponto_Fácil
             DateTime dateTime = Convert.ToDateTime(data);
             dateTime = dateTime.Date;
             string Data = dateTime.ToString();
-            var ClasseJustificaiva = ListaJustificativas.FirstOrDefault(x => x.Data == Data);            
-            if (ClasseJustificaiva != null)
+            var JustificativaDoDia = ListaJustificativas.FirstOrDefault(x => x.Data == Data);            
+            if (JustificativaDoDia != null)
             {
-                HJustificativaData = ClasseJustificaiva.Data;
+                HJustificativaData = JustificativaDoDia.Data;
                 // Convert.ToBoolean throws unless the text is "True" or "False" in any letter
                 // case, and an empty value also throws.
-                HJustificativaDiaTodo = Convert.ToBoolean(ClasseJustificaiva.DiaTodo);
-                HJustificativaInicio = ClasseJustificaiva.Inicio;
-                HJustificativaFim = ClasseJustificaiva.Fim;
-                Hfk_CodigoJustificativa = ClasseJustificaiva.fk_CodigoJustificativa;
-                HJustificativaNome = ClasseJustificaiva.Nome;
-                HJustificativaAtraso = ClasseJustificaiva.Atraso;
-                HJustificativaNormais=ClasseJustificaiva.Normais;
-                HJustificativaBH= ClasseJustificaiva.BH;
+                HJustificativaDiaTodo = Convert.ToBoolean(JustificativaDoDia.DiaTodo);
+                HJustificativaInicio = JustificativaDoDia.Inicio;
+                HJustificativaFim = JustificativaDoDia.Fim;
+                Hfk_CodigoJustificativa = JustificativaDoDia.fk_CodigoJustificativa;
+                HJustificativaNome = JustificativaDoDia.Nome;
+                HJustificativaAtraso = JustificativaDoDia.Atraso;
+                HJustificativaNormais=JustificativaDoDia.Normais;
+                HJustificativaBH= JustificativaDoDia.BH;
             }         
         }
         private void CarregaListaJustificativa()
@@ -755,9 +755,7 @@ namespace Ponto_Fácil
                                 row["AlmoçoLivre"] = false;
                             }
                         }
-                        DataGridViewRow selectedRow = dgvEspelhoDePonto.CurrentRow;
-                        int rowIndex = Convert.ToInt32(selectedRow.Index);
-                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, rowIndex));
+                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
                     }
                     catch (Exception ex)
                     {
@@ -813,9 +811,7 @@ namespace Ponto_Fácil
                                 row["Compensado"] = false;
                             }
                         }
-                        DataGridViewRow selectedRow = dgvEspelhoDePonto.CurrentRow;
-                        int rowIndex = Convert.ToInt32(selectedRow.Index);
-                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, rowIndex));
+                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
                     }
                     catch (Exception ex)
                     {

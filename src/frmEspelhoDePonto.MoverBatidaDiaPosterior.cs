@@ -41,9 +41,9 @@ namespace Ponto_Fácil
                 dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[CampoVazio].Value = Mover;
                 // Each punch column has a matching "Original" column. For example, moving Sai2
                 // into Ent1 writes OriginalEnt1 and clears OriginalSai2.
-                string Original = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+                string Original = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
                 string OriginalEscolhida = "Original" + CampoVazio;
-                string OriginaApagar = "Original" + Original;
+                string OriginalApagar = "Original" + Original;
                 if (Mover.Contains('*'))//cor original batida de ponto
                 {
                     Mover = Mover.Replace("*", "");
@@ -57,7 +57,7 @@ namespace Ponto_Fácil
                     DateTime DT = x.Field<DateTime>("Data").Date;
                     if (DT == Data)
                     {
-                        MoverOriginal = x.Field<string>(OriginaApagar) == null ? "" : x.Field<string>(OriginaApagar);
+                        MoverOriginal = x.Field<string>(OriginalApagar) == null ? "" : x.Field<string>(OriginalApagar);
                         break;
                     }
                 }
@@ -83,7 +83,7 @@ namespace Ponto_Fácil
                 {
                     SQL = "UPDATE Registros SET " + CampoVazio + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     // Clears both the moved slot and its original on the row for Data.
-                    SQL2 = "UPDATE Registros SET " + Original + "=@QualBatida, " + OriginaApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    SQL2 = "UPDATE Registros SET " + Original + "=@QualBatida, " + OriginalApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     using (OleDbConnection conn = new OleDbConnection(strConn))
                     {
                         using (OleDbCommand cmd = new OleDbCommand(SQL, conn))
@@ -119,7 +119,7 @@ namespace Ponto_Fácil
                                     {
                                         foreach (DataRow x in result)
                                         {
-                                            x[OriginaApagar] = "";
+                                            x[OriginalApagar] = "";
                                             x[Original] = "";
                                         }
                                     }
@@ -236,7 +236,7 @@ namespace Ponto_Fácil
                 {
                     String SQL4 = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     if (Validar.Any(x => !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex].Cells[x].Value?.ToString())))
-                        SQL4 = "UPDATE Registros SET " + Original + "=NULL, " + OriginaApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                        SQL4 = "UPDATE Registros SET " + Original + "=NULL, " + OriginalApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     using (OleDbConnection conn = new OleDbConnection(strConn))
                     {
                         using (OleDbCommand cmd = new OleDbCommand(SQL4, conn))
@@ -264,9 +264,7 @@ namespace Ponto_Fácil
                 }
                 // Recalculates the day's totals for the grid's current row, column 0, after every
                 // path above.
-                DataGridViewRow selectedRow = dgvEspelhoDePonto.CurrentRow;
-                int selectedRowIndex = Convert.ToInt32(selectedRow.Index);
-                this.FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, selectedRowIndex));
+                FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
             }
         }
         /// <summary>

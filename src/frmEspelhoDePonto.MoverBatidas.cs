@@ -77,17 +77,12 @@ namespace Ponto_Fácil
 
                             // Recalculates the grid's current row, not the row found by date, so
                             // this relies on the clicked row being current.
-                            DataGridViewRow row5;
-                            row5 = dgvEspelhoDePonto.CurrentRow;
-                            int CurrentRow;
-                            CurrentRow = Convert.ToInt32(row5.Index);
-
-                            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, CurrentRow));
+                            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
 
                         }
-                        catch (Exception erro4)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
                         {
@@ -175,17 +170,12 @@ namespace Ponto_Fácil
                             newRow["NoturnoReduzido"] = HNoturnoReduzido;
                             dataTable.Rows.Add(newRow);
 
-                            DataGridViewRow row5;
-                            row5 = dgvEspelhoDePonto.CurrentRow;
-                            int CurrentRow;
-                            CurrentRow = Convert.ToInt32(row5.Index);
-
-                            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, CurrentRow));
+                            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
                         }
-                        catch (Exception erro4)
+                        catch (Exception ex)
                         {
-                            clsLogSISTEMA.LogGeralSistema("Tela Espelho - Erro lancar Neutro " + erro4.Message);
-                            MessageBox.Show("ATENÇÃO!! Erro Neutro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            clsLogSISTEMA.LogGeralSistema("Tela Espelho - Erro lancar Neutro " + ex.Message);
+                            MessageBox.Show("ATENÇÃO!! Erro Neutro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
                         {
@@ -235,9 +225,9 @@ namespace Ponto_Fácil
                         }
 
                     }
-                    catch (Exception erro4)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -293,11 +283,11 @@ namespace Ponto_Fácil
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ValorCelulaAnterior;
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value = ValorCelulaAtual;
 
-            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name.ToString();
-            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
+            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name.ToString();
-            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
+            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
             string QBatidaAtual = ValorCelulaAnterior;
             string BatidaAtual = ValorCelulaAtual;
@@ -384,20 +374,13 @@ namespace Ponto_Fácil
 
 
 
-                        DataGridViewRow row5;
-                        row5 = dgvEspelhoDePonto.CurrentRow;
-                        int CurrentRow;
-
-
-                        CurrentRow = Convert.ToInt32(row5.Index);
-
-                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, CurrentRow));
+                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
 
 
                     }
-                    catch (Exception erro4)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -429,11 +412,11 @@ namespace Ponto_Fácil
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = ValorCelulaAtual;
 
 
-            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name.ToString();
-            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
+            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name.ToString();
-            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
+            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
 
 
@@ -510,20 +493,13 @@ namespace Ponto_Fácil
 
                         }
 
-                        DataGridViewRow row5;
-                        row5 = dgvEspelhoDePonto.CurrentRow;
-                        int CurrentRow;
-
-
-                        CurrentRow = Convert.ToInt32(row5.Index);
-
-                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, CurrentRow));
+                        FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
 
 
                     }
-                    catch (Exception erro4)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("ATENÇÃO!! Erro enviar direita  \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("ATENÇÃO!! Erro enviar direita  \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -584,10 +560,10 @@ namespace Ponto_Fácil
 
 
 
-            string CampoAnteriorLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAnteriorLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
             string CampoAnterior = "Original" + CampoLivre;
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name.ToString();
+            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
             if (ValorCelulaAnterior.Contains('*'))
             {
@@ -700,9 +676,9 @@ namespace Ponto_Fácil
 
 
                             }
-                            catch (Exception erro4)
+                            catch (Exception ex)
                             {
-                                MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
                             finally
@@ -779,9 +755,9 @@ namespace Ponto_Fácil
                             dataTable.Rows.Add(newRow);
 
                         }
-                        catch (Exception erro4)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                         finally
@@ -819,9 +795,9 @@ namespace Ponto_Fácil
 
                             connection.Close();
                         }
-                        catch (Exception erro4)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + erro4.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("ATENÇÃO!! Erro \n\n\n " + ex.Message, "Ponto Fácil", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
                         {
@@ -834,14 +810,7 @@ namespace Ponto_Fácil
 
             // Only the grid's current row is recalculated, so this relies on the clicked row being
             // current. The previous day's totals are not recomputed here.
-            DataGridViewRow row5;
-            row5 = dgvEspelhoDePonto.CurrentRow;
-            int CurrentRow;
-
-
-            CurrentRow = Convert.ToInt32(row5.Index);
-
-            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, CurrentRow));
+            FazerCalculodoDiaAposAlteracao(new DataGridViewCellEventArgs(0, dgvEspelhoDePonto.CurrentRow.Index));
 
         }
 

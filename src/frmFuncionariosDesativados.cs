@@ -92,7 +92,7 @@ namespace Ponto_Fácil
 
             // AllowUserToAddRows is false, so RowCount equals the number of rows the query
             // returned.
-            gbPesquisar.Text = "Funcionários Desligados " + System.Convert.ToString(dgvFuncionarios.RowCount);
+            gbPesquisar.Text = "Funcionários Desligados " + dgvFuncionarios.RowCount;
         }
         private void popularCodigoPessoaDesligada()
         {
@@ -191,7 +191,7 @@ namespace Ponto_Fácil
             dgvFuncionarios.Columns["Funcionarios.Nome"].HeaderText = "Funcionários";
 
 
-            gbPesquisar.Text = "Funcionários Encontrados " + System.Convert.ToString(dgvFuncionarios.RowCount);
+            gbPesquisar.Text = "Funcionários Encontrados " + dgvFuncionarios.RowCount;
         }
         public void PesquisarFuncionários()
         {

@@ -108,8 +108,8 @@ namespace Ponto_Fácil
             this.ckbConfigExtrasSABADO = new System.Windows.Forms.CheckBox();
             this.ckbConfigExtrasSEXTA = new System.Windows.Forms.CheckBox();
             this.ckbConfigExtrasQUINTA = new System.Windows.Forms.CheckBox();
-            this.checkBox5ckbConfigExtrasQUARTA = new System.Windows.Forms.CheckBox();
-            this.checkBox5ckbConfigExtrasTERÇA = new System.Windows.Forms.CheckBox();
+            this.ckbConfigExtrasQUARTA = new System.Windows.Forms.CheckBox();
+            this.ckbConfigExtrasTERÇA = new System.Windows.Forms.CheckBox();
             this.ckbConfigExtrasSEGUNDA = new System.Windows.Forms.CheckBox();
             this.rbToleranciaEspecifica = new System.Windows.Forms.RadioButton();
             this.rbArt58 = new System.Windows.Forms.RadioButton();
@@ -574,8 +574,8 @@ namespace Ponto_Fácil
             this.gpbExtras.Controls.Add(this.ckbConfigExtrasSABADO);
             this.gpbExtras.Controls.Add(this.ckbConfigExtrasSEXTA);
             this.gpbExtras.Controls.Add(this.ckbConfigExtrasQUINTA);
-            this.gpbExtras.Controls.Add(this.checkBox5ckbConfigExtrasQUARTA);
-            this.gpbExtras.Controls.Add(this.checkBox5ckbConfigExtrasTERÇA);
+            this.gpbExtras.Controls.Add(this.ckbConfigExtrasQUARTA);
+            this.gpbExtras.Controls.Add(this.ckbConfigExtrasTERÇA);
             this.gpbExtras.Controls.Add(this.ckbConfigExtrasSEGUNDA);
             this.gpbExtras.Enabled = false;
             this.gpbExtras.Location = new System.Drawing.Point(6, 155);
@@ -1143,25 +1143,25 @@ namespace Ponto_Fácil
             this.ckbConfigExtrasQUINTA.Text = "Quinta";
             this.ckbConfigExtrasQUINTA.UseVisualStyleBackColor = true;
             // 
-            // checkBox5ckbConfigExtrasQUARTA
+            // ckbConfigExtrasQUARTA
             // 
-            this.checkBox5ckbConfigExtrasQUARTA.AutoSize = true;
-            this.checkBox5ckbConfigExtrasQUARTA.Location = new System.Drawing.Point(29, 61);
-            this.checkBox5ckbConfigExtrasQUARTA.Name = "checkBox5ckbConfigExtrasQUARTA";
-            this.checkBox5ckbConfigExtrasQUARTA.Size = new System.Drawing.Size(58, 17);
-            this.checkBox5ckbConfigExtrasQUARTA.TabIndex = 65;
-            this.checkBox5ckbConfigExtrasQUARTA.Text = "Quarta";
-            this.checkBox5ckbConfigExtrasQUARTA.UseVisualStyleBackColor = true;
+            this.ckbConfigExtrasQUARTA.AutoSize = true;
+            this.ckbConfigExtrasQUARTA.Location = new System.Drawing.Point(29, 61);
+            this.ckbConfigExtrasQUARTA.Name = "ckbConfigExtrasQUARTA";
+            this.ckbConfigExtrasQUARTA.Size = new System.Drawing.Size(58, 17);
+            this.ckbConfigExtrasQUARTA.TabIndex = 65;
+            this.ckbConfigExtrasQUARTA.Text = "Quarta";
+            this.ckbConfigExtrasQUARTA.UseVisualStyleBackColor = true;
             // 
-            // checkBox5ckbConfigExtrasTERÇA
+            // ckbConfigExtrasTERÇA
             // 
-            this.checkBox5ckbConfigExtrasTERÇA.AutoSize = true;
-            this.checkBox5ckbConfigExtrasTERÇA.Location = new System.Drawing.Point(29, 39);
-            this.checkBox5ckbConfigExtrasTERÇA.Name = "checkBox5ckbConfigExtrasTERÇA";
-            this.checkBox5ckbConfigExtrasTERÇA.Size = new System.Drawing.Size(54, 17);
-            this.checkBox5ckbConfigExtrasTERÇA.TabIndex = 63;
-            this.checkBox5ckbConfigExtrasTERÇA.Text = "Terça";
-            this.checkBox5ckbConfigExtrasTERÇA.UseVisualStyleBackColor = true;
+            this.ckbConfigExtrasTERÇA.AutoSize = true;
+            this.ckbConfigExtrasTERÇA.Location = new System.Drawing.Point(29, 39);
+            this.ckbConfigExtrasTERÇA.Name = "ckbConfigExtrasTERÇA";
+            this.ckbConfigExtrasTERÇA.Size = new System.Drawing.Size(54, 17);
+            this.ckbConfigExtrasTERÇA.TabIndex = 63;
+            this.ckbConfigExtrasTERÇA.Text = "Terça";
+            this.ckbConfigExtrasTERÇA.UseVisualStyleBackColor = true;
             // 
             // ckbConfigExtrasSEGUNDA
             // 
@@ -1390,8 +1390,8 @@ namespace Ponto_Fácil
         private System.Windows.Forms.CheckBox ckbConfigExtrasSABADO;
         private System.Windows.Forms.CheckBox ckbConfigExtrasSEXTA;
         private System.Windows.Forms.CheckBox ckbConfigExtrasQUINTA;
-        private System.Windows.Forms.CheckBox checkBox5ckbConfigExtrasQUARTA;
-        private System.Windows.Forms.CheckBox checkBox5ckbConfigExtrasTERÇA;
+        private System.Windows.Forms.CheckBox ckbConfigExtrasQUARTA;
+        private System.Windows.Forms.CheckBox ckbConfigExtrasTERÇA;
         private System.Windows.Forms.CheckBox ckbConfigExtrasSEGUNDA;
         private System.Windows.Forms.CheckBox ckbConfigExtrasFERIADO;
         private System.Windows.Forms.CheckBox ckbConfigExtrasFOLGA;

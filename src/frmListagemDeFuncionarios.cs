@@ -192,7 +192,7 @@ namespace Ponto_Fácil
 
             // The count matches the employees because AllowUserToAddRows is off, so there is no
             // blank new-row. This caption is also printed as the total.
-            gbListagemFuncionarios.Text = "Funcionários: " + Convert.ToString(dgvListagemFuncionarios.RowCount);
+            gbListagemFuncionarios.Text = "Funcionários: " + dgvListagemFuncionarios.RowCount;
         }
 
 
@@ -454,7 +454,7 @@ namespace Ponto_Fácil
             // Leaves the form ready for the next print.
             rowIndex = 0;
 
-            String textoTotal = gbListagemFuncionarios.Text.ToString();
+            String textoTotal = gbListagemFuncionarios.Text;
 
 
             Font fonteTotal = new Font("Arial", 15, FontStyle.Bold, GraphicsUnit.Pixel);
