@@ -36,9 +36,7 @@ namespace Ponto_Fácil
             TimeSpan HCargaTotal;
             // A blank or unparsable HCarga counts as zero, so on a compensated day all worked time
             // becomes overtime.
-            if (TimeSpan.TryParse(HCarga, out HCargaTotal))
-                HCargaTotal = TimeSpan.Parse(HCarga);
-            else
+            if (!TimeSpan.TryParse(HCarga, out HCargaTotal))
                 HCargaTotal = TimeSpan.Zero;
             TimeSpan ToleranciaExtra = TimeSpan.Zero;
             TimeSpan HoraExtra = TimeSpan.Zero;
@@ -246,7 +244,7 @@ namespace Ponto_Fácil
                         // Verificar se a diferença de tempo é maior que a tolerância
                         if (diffTime1 > toleranciaExtraTimeSpan)
                         {
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                            ToleranciaExtra += diffTime1;
                         }
 
                         Ent1Time1 = TimeSpan.Parse(HHorarioSai2);
@@ -256,7 +254,7 @@ namespace Ponto_Fácil
 
                         if (diffTime1 > toleranciaExtraTimeSpan)
                         {
-                            ToleranciaExtra += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                            ToleranciaExtra += diffTime1;
                         }
 
                         if (Sai1 != "" && Ent2 != "")
@@ -271,7 +269,7 @@ namespace Ponto_Fácil
 
                             if (diffTime1 > toleranciaExtraTimeSpan)
                             {
-                                ToleranciaExtra += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                                ToleranciaExtra += diffTime1;
                             }
                         }
                     }
@@ -292,7 +290,7 @@ namespace Ponto_Fácil
                             // Verificar se a diferença de tempo é maior que a tolerância
                             if (diffTime1 > toleranciaExtraTimeSpan)
                             {
-                                ToleranciaExtra += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                                ToleranciaExtra += diffTime1;
                             }
                         }
 
@@ -400,17 +398,14 @@ namespace Ponto_Fácil
                     return null;
                 // Converter a string HCarga para TimeSpan
                 TimeSpan HCargaTotal;
-                if (TimeSpan.TryParse(HCarga, out HCargaTotal))
-                    HCargaTotal = TimeSpan.Parse(HCarga);
-                else
+                if (!TimeSpan.TryParse(HCarga, out HCargaTotal))
                     HCargaTotal = TimeSpan.Zero;
                 TimeSpan ToleranciaAtraso = TimeSpan.Zero;
                 // Worked time minus load plus adjustment. A negative result means the day came up
                 // short. Load 08:00, worked 07:40 and adjustment 00:00 give -00:20.
                 TimeSpan AtrasoTotal = Carga1 + Carga2 - HCargaTotal + HAjuste;
-                string Atraso10min = ToleranciaAtraso10min;
                 // Converter a string ToleranciaAtraso para TimeSpan
-                TimeSpan tAtraso = TimeSpan.FromMinutes(int.Parse(Atraso10min));
+                TimeSpan tAtraso = TimeSpan.FromMinutes(int.Parse(ToleranciaAtraso10min));
                 // Excludes the case where worked time plus adjustment is exactly zero.
                 if (AtrasoTotal != -HCargaTotal && AtrasoTotal < ToleranciaAtraso)
                 {
@@ -436,22 +431,22 @@ namespace Ponto_Fácil
                 if (Ent1 != "" && HHorarioEnt1 != "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioEnt1);
                     TimeSpan Ent1Time2 = TimeSpan.Parse(Ent1);
                     // Calcular a diferença de tempo
                     TimeSpan diffTime1 = Ent1Time2 - Ent1Time1;
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        ToleranciaAtraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        ToleranciaAtraso += diffTime1;
                     }
                 }
                 if (Sai1 != "" && HHorarioSai1 != "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioSai1);
                     TimeSpan Ent1Time2 = TimeSpan.Parse(Sai1);
@@ -459,16 +454,16 @@ namespace Ponto_Fácil
                     TimeSpan diffTime1 = Ent1Time1 - Ent1Time2;
 
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        ToleranciaAtraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        ToleranciaAtraso += diffTime1;
                     }
                 }
                 
                 if (Ent2 != "" && HHorarioEnt2 != "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioEnt2);
                     TimeSpan Ent1Time2 = TimeSpan.Parse(Ent2);
@@ -477,15 +472,15 @@ namespace Ponto_Fácil
                     TimeSpan diffTime1 = Ent1Time2 - Ent1Time1;
 
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        ToleranciaAtraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        ToleranciaAtraso += diffTime1;
                     }
                 }
                 if (Sai2 != "" && HHorarioSai2 != "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioSai2);
                     TimeSpan Ent1Time2 = TimeSpan.Parse(Sai2);
@@ -494,9 +489,9 @@ namespace Ponto_Fácil
                     TimeSpan diffTime1 = Ent1Time1 - Ent1Time2;
 
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        ToleranciaAtraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        ToleranciaAtraso += diffTime1;
                     }
                 }
                 // With the morning pair complete and no afternoon exit although one is scheduled,
@@ -526,7 +521,7 @@ namespace Ponto_Fácil
                 if (Ent1 != "" && HHorarioEnt1 != "" && Sai2 != "" && HHorarioSai2 != "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
 
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioEnt1);
@@ -536,18 +531,18 @@ namespace Ponto_Fácil
                     TimeSpan diffTime1 = Ent1Time2 - Ent1Time1;
 
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        Atraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        Atraso += diffTime1;
                     }
                     Ent1Time1 = TimeSpan.Parse(HHorarioSai2);
                     Ent1Time2 = TimeSpan.Parse(Sai2);
 
                     diffTime1 = Ent1Time1 - Ent1Time2;
 
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        Atraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        Atraso += diffTime1;
                     }
 
                     if (Sai1 != "" && Ent2 != "")
@@ -561,16 +556,16 @@ namespace Ponto_Fácil
                         TimeSpan Sai2TimeAlmoco = TimeSpan.Parse(HHorarioEnt2);
                         diffTime1 = diffTime1 - (Sai2TimeAlmoco - Ent1Time2Almoco);
 
-                        if (diffTime1 > toleranciaExtraTimeSpan)
+                        if (diffTime1 > toleranciaAtrasoTimeSpan)
                         {
-                            Atraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                            Atraso += diffTime1;
                         }
                     }
                 }
                 else if (Ent1 != "" && HHorarioEnt1 != "" && Sai1 != "" && HHorarioSai1 != "" && Ent2 == "" && Sai2 == "")
                 {
                     // Converter ToleranciaAtraso para TimeSpan
-                    TimeSpan toleranciaExtraTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                    TimeSpan toleranciaAtrasoTimeSpan = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
 
                     // Converter as strings em TimeSpan
                     TimeSpan Ent1Time1 = TimeSpan.Parse(HHorarioEnt1);
@@ -580,15 +575,15 @@ namespace Ponto_Fácil
                     TimeSpan diffTime1 = Ent1Time2 - Ent1Time1;
 
                     // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                    if (diffTime1 > toleranciaExtraTimeSpan)
+                    if (diffTime1 > toleranciaAtrasoTimeSpan)
                     {
-                        Atraso += TimeSpan.FromMinutes(diffTime1.TotalMinutes);
+                        Atraso += diffTime1;
                     }
                     
                     if (Sai1 != "" && HHorarioSai1 != "")
                     {
                         // Converter ToleranciaAtraso para TimeSpan
-                        TimeSpan toleranciaExtraTimeSpan2 = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
+                        TimeSpan toleranciaAtrasoTimeSpan2 = TimeSpan.FromMinutes(int.Parse(HToleranciaAtraso));
                         // Converter as strings em TimeSpan
                         TimeSpan Ent1Time3 = TimeSpan.Parse(HHorarioSai1);
                         TimeSpan Ent1Time4 = TimeSpan.Parse(Sai1);
@@ -596,9 +591,9 @@ namespace Ponto_Fácil
                         TimeSpan diffTime2 = Ent1Time3 - Ent1Time4;
 
                         // Verificar se a diferença de tempo é maior que a tolerância e atualizar Atraso
-                        if (diffTime2 > toleranciaExtraTimeSpan2)
+                        if (diffTime2 > toleranciaAtrasoTimeSpan2)
                         {
-                            Atraso += TimeSpan.FromMinutes(diffTime2.TotalMinutes);
+                            Atraso += diffTime2;
                         }
                     }
                 }
@@ -639,18 +634,16 @@ namespace Ponto_Fácil
             // afterwards.
             if (HCarga == "")
             {
-                DateTime data = Convert.ToDateTime(Data);
                 // The weekday name comes from the current culture. Splitting on '-' keeps the part
                 // before the hyphen and the first letter is upper-cased, so "segunda-feira"
                 // becomes "Segunda", which must appear in Horario.Semana.
-                string[] parts = data.ToString("dddd").Split('-');
+                string[] parts = Data.ToString("dddd").Split('-');
                 string dayOfWeek = parts[0];
-                string lowercasedDayOfWeek = char.ToUpper(dayOfWeek[0]) + dayOfWeek.Substring(1);
-                string codfuncionario = SelectedValuecbbFuncionario;
+                string diaTratado = char.ToUpper(dayOfWeek[0]) + dayOfWeek.Substring(1);
                 string codHorario = "";
                 foreach (Cliente funcionario in ListaFuncionariosCodigoHorario)
                 {
-                    if (funcionario.Codigo == codfuncionario)
+                    if (funcionario.Codigo == SelectedValuecbbFuncionario)
                     {
                         codHorario = funcionario.Horario;
                         break;
@@ -658,7 +651,7 @@ namespace Ponto_Fácil
                 }
                 foreach (Horario horario in ListadeHorarios)
                 {
-                    if (horario.Codigo == codHorario && horario.Semana.Contains(lowercasedDayOfWeek))
+                    if (horario.Codigo == codHorario && horario.Semana.Contains(diaTratado))
                     {
                         HCarga = horario.Carga;
                         break;
@@ -686,7 +679,7 @@ namespace Ponto_Fácil
                 verificacao2 = 0;
             }
 
-            TimeSpan ToleranciaAtraso = TimeSpan.Parse(CalculoHoraAjuste());
+            TimeSpan HAjuste = TimeSpan.Parse(CalculoHoraAjuste());
             // An absence is counted only when neither pair is complete. The report is the day's
             // load minus the adjustment, so load 08:00 and adjustment 02:00 give "06:00". A result
             // of exactly zero is not reported.
@@ -694,7 +687,7 @@ namespace Ponto_Fácil
             {
                 if (HCarga != "")
                 {
-                    TimeSpan Falta = TimeSpan.Parse(HCarga) - ToleranciaAtraso;
+                    TimeSpan Falta = TimeSpan.Parse(HCarga) - HAjuste;
                     if (Falta != TimeSpan.Zero)
                     {
                         SomaTotalFaltas += Falta;
@@ -723,10 +716,10 @@ namespace Ponto_Fácil
             TemFeriado = ListaFeriados.Any(feriado => feriado.Data == Data.ToString());
 
             var data = Data.ToString("dd/MM/yy");
-            var até = Data.ToString("ddd");
+            var diaDaSemana = Data.ToString("ddd");
             if (TemFeriado == true)
             {
-                até = "Fer";
+                diaDaSemana = "Fer";
             }
             
             // The justification and the day's schedule are loaded before the adjustment is
@@ -735,7 +728,7 @@ namespace Ponto_Fácil
             PegarDadosHorarioCalculosdoDia(Data, dataTable);
             CalculoHoraAjuste();
 
-            return data + " - " + até;
+            return data + " - " + diaDaSemana;
         }
 
         /// <summary>
@@ -892,9 +885,7 @@ namespace Ponto_Fácil
 
             // Converter a string HCarga para TimeSpan
             TimeSpan HCargaTotal;
-            if (TimeSpan.TryParse(HCarga, out HCargaTotal))
-                HCargaTotal = TimeSpan.Parse(HCarga);
-            else
+            if (!TimeSpan.TryParse(HCarga, out HCargaTotal))
                 HCargaTotal = TimeSpan.Zero;
 
             // Converter as strings para TimeSpan

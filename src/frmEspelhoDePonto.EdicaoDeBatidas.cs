@@ -24,12 +24,12 @@ namespace Ponto_Fácil
                     dgvEspelhoDePonto.CurrentCell.OwningColumn.Name == "Sai3")
             {
 
-                string teste = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null ? "" :
+                string BatidaDepoisDaEdicao = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null ? "" :
                     dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 // && binds tighter than ||. Either the edit is below the first row in columns 1 to
                 // 6, or both the new value and BatidaAntesDaEdicao are non-empty.
-                if (e.RowIndex >= 1 && e.ColumnIndex >= 1 && e.ColumnIndex <= 6 || teste != "" && BatidaAntesDaEdicao != "")
+                if (e.RowIndex >= 1 && e.ColumnIndex >= 1 && e.ColumnIndex <= 6 || BatidaDepoisDaEdicao != "" && BatidaAntesDaEdicao != "")
                 {
                     var ColunaEditada = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
@@ -71,18 +71,18 @@ namespace Ponto_Fácil
                     }
                     else if (ColunaEditada == "Sai2" && BatidaAntesDaEdicao == "" && batidaNova != "")
                     {
-                        bool bEmpresaSemPreenchimento = false;
+                        bool bFaltaBatidaAnterior = false;
                         if (ValorDaSai1 == "")
                         {
                             MessageBox.Show("Preencher primeiro Saida 1 (Sai1)", "Sai1", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaEnt2 == "")
                         {
                             MessageBox.Show("Preencher primeiro Entrada 2 (Ent2)", "Ent2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
-                        if (bEmpresaSemPreenchimento)
+                        if (bFaltaBatidaAnterior)
                         {
                             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
                             return;
@@ -92,23 +92,23 @@ namespace Ponto_Fácil
                     }
                     else if (ColunaEditada == "Ent3" && BatidaAntesDaEdicao == "" && batidaNova != "")
                     {
-                        bool bEmpresaSemPreenchimento = false;
+                        bool bFaltaBatidaAnterior = false;
                         if (ValorDaSai1 == "")
                         {
                             MessageBox.Show("Preencher primeiro Saida 1 (Sai1)", "Sai1", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaEnt2 == "")
                         {
                             MessageBox.Show("Preencher primeiro Entrada 2 (Ent2)", "Ent2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaSai2 == "")
                         {
                             MessageBox.Show("Preencher primeiro Saida 2 (Sai2)", "Sai2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
-                        if (bEmpresaSemPreenchimento)
+                        if (bFaltaBatidaAnterior)
                         {
                             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
                             return;
@@ -116,28 +116,28 @@ namespace Ponto_Fácil
                     }
                     else if (ColunaEditada == "Sai3" && ValorDaEnt3 == "" && BatidaAntesDaEdicao == "" && batidaNova != "")
                     {
-                        bool bEmpresaSemPreenchimento = false;
+                        bool bFaltaBatidaAnterior = false;
                         if (ValorDaSai1 == "")
                         {
                             MessageBox.Show("Preencher primeiro Saida 1 (Sai1)", "Sai1", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaEnt2 == "")
                         {
                             MessageBox.Show("Preencher primeiro Entrada 2 (Ent2)", "Ent2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaSai2 == "")
                         {
                             MessageBox.Show("Preencher primeiro Saida 2 (Sai2)", "Sai2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
                         else if (ValorDaEnt3 == "")
                         {
                             MessageBox.Show("Preencher primeiro Entrada 3 (Ent3)", "Ent3", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            bEmpresaSemPreenchimento = true;
+                            bFaltaBatidaAnterior = true;
                         }
-                        if (bEmpresaSemPreenchimento)
+                        if (bFaltaBatidaAnterior)
                         {
                             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
                             return;
@@ -153,20 +153,20 @@ namespace Ponto_Fácil
                     // and the stored value are the bare HH:MM; JaEditada remembers it.
                     bool JaEditada = BatidaAntesDaEdicao.Contains("*");
                     BatidaAntesDaEdicao = BatidaAntesDaEdicao.Replace("*", "");
-                    teste = teste.Replace("*", "");
+                    BatidaDepoisDaEdicao = BatidaDepoisDaEdicao.Replace("*", "");
 
                     // Both values are empty, so there is nothing to record and no reason dialog is
                     // shown.
-                    if (teste == "" && BatidaAntesDaEdicao == "")
+                    if (BatidaDepoisDaEdicao == "" && BatidaAntesDaEdicao == "")
                     {
                         return;
                     }
 
                     // The reason dialog opens only when the value really changed. It receives the
                     // last confirmed reason, which is replaced after a new confirmation.
-                    if (!Equals(BatidaAntesDaEdicao, teste))
+                    if (!Equals(BatidaAntesDaEdicao, BatidaDepoisDaEdicao))
                     {
-                        frmAlterarBatida frm = new frmAlterarBatida(BatidaAntesDaEdicao, teste, DataCortada, MotivoLancado);
+                        frmAlterarBatida frm = new frmAlterarBatida(BatidaAntesDaEdicao, BatidaDepoisDaEdicao, DataCortada, MotivoLancado);
                         frm.ShowDialog();
                         if (frm.ConfirmaAlteracao)
                         {
@@ -213,7 +213,7 @@ namespace Ponto_Fácil
 
                                         cmd.Parameters.AddWithValue("@Data", DataCortada);
                                         cmd.Parameters.AddWithValue("@fk_CodigoFuncionario", SelectedValuecbbFuncionario);
-                                        cmd.Parameters.AddWithValue("@Ent1", teste);
+                                        cmd.Parameters.AddWithValue("@Ent1", BatidaDepoisDaEdicao);
                                         cmd.Parameters.AddWithValue("@HorarioEnt1", HHorarioEnt1);
                                         cmd.Parameters.AddWithValue("@HorarioSai1", HHorarioSai1);
                                         cmd.Parameters.AddWithValue("@HorarioEnt2", HHorarioEnt2);
@@ -242,7 +242,7 @@ namespace Ponto_Fácil
                                             DataRow newRow = dataTable.NewRow();
                                             newRow["Data"] = DataCortada;
                                             newRow["fk_CodigoFuncionario"] = SelectedValuecbbFuncionario;
-                                            newRow["Ent1"] = teste;
+                                            newRow["Ent1"] = BatidaDepoisDaEdicao;
                                             newRow["HorarioEnt1"] = HHorarioEnt1;
                                             newRow["HorarioSai1"] = HHorarioSai1;
                                             newRow["HorarioEnt2"] = HHorarioEnt2;
@@ -286,7 +286,7 @@ namespace Ponto_Fácil
                                         // The parameters are positional, so @QualBatida and
                                         // @Motivo must be added before @Data and @fk. That matches
                                         // the SET-then-WHERE order of the placeholders.
-                                        cmd.Parameters.AddWithValue("@QualBatida", teste);
+                                        cmd.Parameters.AddWithValue("@QualBatida", BatidaDepoisDaEdicao);
                                         cmd.Parameters.AddWithValue("@Motivo", frm.MotivoLancado);
 
                                         cmd.CommandText = query;
@@ -364,7 +364,6 @@ namespace Ponto_Fácil
                        dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Data"].Value.ToString().Replace("*", "");
 
             DateTime dta = Convert.ToDateTime(data.Substring(0, 8)).Date;
-            string dtaDC = dta.ToShortDateString();
             // Called with the row's date before the Calculo calls and given the in-memory table,
             // including any row just inserted.
             PegarDadosHorarioCalculosdoDia(dta, dataTable);
@@ -392,12 +391,12 @@ namespace Ponto_Fácil
                 e.ColumnIndex == 5 || e.ColumnIndex == 6)
             {
 
-                var teste = e.FormattedValue.ToString().Replace("*", "");
+                var valor = e.FormattedValue.ToString().Replace("*", "");
 
                 // An empty value is allowed so a punch can be cleared, and the literal FOLGA is
                 // allowed as well. Setting Cancel keeps the cell in edit mode until the input is
                 // valid.
-                if (!ValidarHorario(teste) && teste != "" && teste != "FOLGA")
+                if (!ValidarHorario(valor) && valor != "" && valor != "FOLGA")
                 {
                     MessageBox.Show("Horário ou Formato de horário inválido. Use o formato HH:MM",
                                         "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -529,8 +528,6 @@ namespace Ponto_Fácil
             {
                 var dataInicial = dtpInicio.Value;
                 var dataFinal = dtpFim.Value;
-                string dtInicioTrat = dataInicial.ToShortDateString();
-                string dtFimTrat = dataFinal.ToShortDateString();
                 List<DateTime> datas = ObterTodasAsDatas(dataInicial.Date, dataFinal.Date);
 
                 using (OleDbConnection cn = new OleDbConnection(strConn))
@@ -581,10 +578,6 @@ namespace Ponto_Fácil
                                 });
                                 SomaTotalAjustes += TimeSpan.Parse(MemJustificativaValor);
                             }
-                            // lista is the same object as ListaEspelhoDePonto, so the insert below
-                            // changes the list that is bound to the grid.
-                            BindingList<ClassEspelhoDePonto> lista = ListaEspelhoDePonto;
-                            int indiceInserir = 0;
                             // TotalHours is cast to int, so totals past a day keep counting hours.
                             // 1 day 2 h 30 min gives "26:30". Minutes is only the 0 to 59 part.
                             ClassEspelhoDePonto novoTotal = new ClassEspelhoDePonto
@@ -600,7 +593,7 @@ namespace Ponto_Fácil
                             };
                             // The totals row goes in at index 0, so it is always the grid's first
                             // row. That is why day rows start at index 1 in the end-edit check.
-                            lista.Insert(indiceInserir, novoTotal);
+                            ListaEspelhoDePonto.Insert(0, novoTotal);
                             // When printing, the list is bound to the print grid instead, and no
                             // archive lock is applied.
                             if (!VaiImprimir)
@@ -631,8 +624,8 @@ namespace Ponto_Fácil
                                                 if (dataDaLinha <= dataComparativaDoArq)
                                                 {
 
-                                                    dgvEspelhoDePonto.Rows[(linha.Index)].ReadOnly = true;
-                                                    dgvEspelhoDePonto.Rows[(linha.Index)].DefaultCellStyle.BackColor = Color.LightGray;
+                                                    linha.ReadOnly = true;
+                                                    linha.DefaultCellStyle.BackColor = Color.LightGray;
                                                 }
                                             }
                                         }
@@ -668,14 +661,12 @@ namespace Ponto_Fácil
                 using (OleDbCommand cmdArq = new OleDbCommand(qryArq, cn))
                 {
                     cn.Open();
-                    using (OleDbDataReader dataReaderEmpresa = cmdArq.ExecuteReader())
+                    using (OleDbDataReader dataReaderArq = cmdArq.ExecuteReader())
                     {
                         // Returning inside the loop means only the first row read is used.
-                        while (dataReaderEmpresa.Read())
+                        while (dataReaderArq.Read())
                         {
-                            string DataArq = dataReaderEmpresa["DataArquivamento"].ToString();
-                            return DataArq;
-
+                            return dataReaderArq["DataArquivamento"].ToString();
                         }
                     }
                     cn.Close();

@@ -418,12 +418,11 @@ namespace Ponto_Fácil
             DateTime dt = Convert.ToDateTime(Convert.ToDateTime(Data.Substring(0, 10)).ToShortDateString());
             // The day name comes from the current culture. Splitting on '-' keeps only the part
             // before a hyphen, so a Portuguese name such as "segunda-feira" becomes "segunda".
-            var a = dt.ToString("dddd").Split('-');
-            var b = a[0];
+            var partes = dt.ToString("dddd").Split('-');
+            var dia = partes[0];
             // Contains below is case-sensitive, so the first letter is raised to match Semana
             // values that spell the day with an initial capital.
-            var diaTratado = char.ToUpper(b[0]) + b.Substring(1);
-            string strSemana = diaTratado;
+            var diaTratado = char.ToUpper(dia[0]) + dia.Substring(1);
 
             // zerar as variaveis
             HCodigo = "";
@@ -448,7 +447,7 @@ namespace Ponto_Fácil
             {
                 // Semana can list several days, and Contains matches any of them. The first
                 // matching schedule wins because of the break.
-                if (h.Codigo == CodigoHorario && h.Semana.Contains(strSemana))
+                if (h.Codigo == CodigoHorario && h.Semana.Contains(diaTratado))
                 {
                     HSemana = h.Semana;
                     HHorarioEnt1 = (h.Ent1 == null ? "" : h.Ent1);
