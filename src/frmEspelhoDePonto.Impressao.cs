@@ -200,7 +200,7 @@ namespace Ponto_Fácil
                 SizeF sizeHora = e.Graphics.MeasureString(textoData, font);
                 // The text ends at the right margin. With Left 100, Width 650 and a text 150 wide,
                 // x = 100 + 500 = 600, and 600 + 150 = 750.
-                e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width) / 1, e.MarginBounds.Bottom - sizeHora.Height);
+                e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width), e.MarginBounds.Bottom - sizeHora.Height);
                 ////////////////////////////////////////////////////////////////////////
 
                 /// ///////////////// IMPRIME LINHAS PARA ASSINATURA /////////////////////////////////
@@ -381,7 +381,7 @@ namespace Ponto_Fácil
                 {
                     string textoData = "Data: " + DateTime.Now.ToShortDateString() + " " + "Hora: " + DateTime.Now.ToShortTimeString();
                     SizeF sizeHora = e.Graphics.MeasureString(textoData, font);
-                    e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width) / 1, e.MarginBounds.Bottom - sizeHora.Height);
+                    e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width), e.MarginBounds.Bottom - sizeHora.Height);
                     ////////////////////////////////////////////////////////////////////////
 
                     /// ///////////////// IMPRIME LINHAS PARA ASSINATURA /////////////////////////////////
@@ -622,7 +622,7 @@ namespace Ponto_Fácil
                 {
                     string textoData = "Data: " + DateTime.Now.ToShortDateString() + " " + "Hora: " + DateTime.Now.ToShortTimeString();
                     SizeF sizeHora = e.Graphics.MeasureString(textoData, font);
-                    e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width) / 1, e.MarginBounds.Bottom - sizeHora.Height);
+                    e.Graphics.DrawString(textoData, font, System.Drawing.Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - sizeHora.Width), e.MarginBounds.Bottom - sizeHora.Height);
                     ////////////////////////////////////////////////////////////////////////
 
                     /// ///////////////// IMPRIME LINHAS PARA ASSINATURA /////////////////////////////////

@@ -104,7 +104,7 @@ namespace Ponto_Fácil
             }            
             TimeSpan inicioNoturno = TimeSpan.Parse("22:00");
             TimeSpan fimNoturno = TimeSpan.Parse("05:00");
-            TimeSpan MinutoXT = TimeSpan.FromMinutes(0);
+            TimeSpan TotalNoturno = TimeSpan.Zero;
 
             TimeSpan Entrada1 = TimeSpan.Parse(Ent1);
             TimeSpan Saida1 = TimeSpan.Parse(Sai1);
@@ -119,11 +119,11 @@ namespace Ponto_Fácil
                 {
                     if (Saida1.CompareTo(fimNoturno) <= 0)
                     {
-                        MinutoXT = MinutoXT.Add(Saida1.Subtract(Entrada1));
+                        TotalNoturno = TotalNoturno.Add(Saida1.Subtract(Entrada1));
                     }
                     else
                     {
-                        MinutoXT = MinutoXT.Add(fimNoturno.Subtract(Entrada1));
+                        TotalNoturno = TotalNoturno.Add(fimNoturno.Subtract(Entrada1));
                     }
                 }
                 // Late-evening part: a pair that ends after 22:00 counts from 22:00, or from its
@@ -134,11 +134,11 @@ namespace Ponto_Fácil
                 {
                     if (Entrada1.CompareTo(inicioNoturno) > 0)
                     {
-                        MinutoXT = MinutoXT.Add(Saida1.Subtract(Entrada1));
+                        TotalNoturno = TotalNoturno.Add(Saida1.Subtract(Entrada1));
                     }
                     else
                     {
-                        MinutoXT = MinutoXT.Add(Saida1.Subtract(inicioNoturno));
+                        TotalNoturno = TotalNoturno.Add(Saida1.Subtract(inicioNoturno));
                     }
                 }
             }
@@ -152,29 +152,29 @@ namespace Ponto_Fácil
                 {
                     if (Saida2.CompareTo(fimNoturno) <= 0)
                     {
-                        MinutoXT = MinutoXT.Add(Saida2.Subtract(Entrada2));
+                        TotalNoturno = TotalNoturno.Add(Saida2.Subtract(Entrada2));
                     }
                     else
                     {
-                        MinutoXT = MinutoXT.Add(fimNoturno.Subtract(Entrada2));
+                        TotalNoturno = TotalNoturno.Add(fimNoturno.Subtract(Entrada2));
                     }
                 }
                 if (Saida2.CompareTo(inicioNoturno) > 0)
                 {
                     if (Entrada2.CompareTo(inicioNoturno) > 0)
                     {
-                        MinutoXT = MinutoXT.Add(Saida2.Subtract(Entrada2));
+                        TotalNoturno = TotalNoturno.Add(Saida2.Subtract(Entrada2));
                     }
                     else
                     {
-                        MinutoXT = MinutoXT.Add(Saida2.Subtract(inicioNoturno));
+                        TotalNoturno = TotalNoturno.Add(Saida2.Subtract(inicioNoturno));
                     }
                 }
             }              
-            if (MinutoXT != TimeSpan.Zero)
+            if (TotalNoturno != TimeSpan.Zero)
             {
-                SomaTotalNoturno += MinutoXT;
-                return MinutoXT.ToString(@"hh\:mm");
+                SomaTotalNoturno += TotalNoturno;
+                return TotalNoturno.ToString(@"hh\:mm");
             }
             else return null;
         }
@@ -328,15 +328,14 @@ namespace Ponto_Fácil
             // The grid column name becomes the property suffix, so column Ent1 reads MotivoEnt1.
             // The punch columns must keep names that match ClasseMotivos.
             string propName = "Motivo" + QualBatida;
-            var ClasseMotivos = ListaMotivosAlteracao.FirstOrDefault(x => x.Data == Data);
-            if (ClasseMotivos != null)
+            var MotivosDoDia = ListaMotivosAlteracao.FirstOrDefault(x => x.Data == Data);
+            if (MotivosDoDia != null)
             {
                 // Tenta encontrar a propriedade com o nome fornecido
-                var propertyInfo = ClasseMotivos.GetType().GetProperty(propName);
+                var propertyInfo = MotivosDoDia.GetType().GetProperty(propName);
                 if (propertyInfo != null)
                 {
-                    var motivoValue = propertyInfo.GetValue(ClasseMotivos)?.ToString();                    
-                    return motivoValue;
+                    return propertyInfo.GetValue(MotivosDoDia)?.ToString();
                 }
             }
             return null;
@@ -403,7 +402,6 @@ namespace Ponto_Fácil
                     }
                 }
             }
-            return;
         }
         private void SalvarDataConsultada()
         {
@@ -503,9 +501,7 @@ namespace Ponto_Fácil
         private void CarregarDadosHoraJustificativa(DateTime data)
         {
             LimparJustificativas();
-            DateTime dateTime = Convert.ToDateTime(data);
-            dateTime = dateTime.Date;
-            string Data = dateTime.ToString();
+            string Data = data.Date.ToString();
             var JustificativaDoDia = ListaJustificativas.FirstOrDefault(x => x.Data == Data);            
             if (JustificativaDoDia != null)
             {
@@ -611,10 +607,9 @@ namespace Ponto_Fácil
 
                     string Pegadata = dgvEspelhoDePonto.Rows[e.RowIndex].Cells["Data"].Value.ToString();
                     DateTime Data = Convert.ToDateTime(Pegadata.Substring(0, 8)).Date;
-                    string SelectedValue = SelectedValuecbbFuncionario;
                     // This call must come before the labels are chosen, because HCompensado,
                     // HAlmoçoLivre, HNeutro and HFolga are read right after it.
-                    PegarCompensadoAlmocoLivreFolgaDiaEspecifico(Data, SelectedValue);
+                    PegarCompensadoAlmocoLivreFolgaDiaEspecifico(Data, SelectedValuecbbFuncionario);
 
                     string Compensado = "Marcar Compensado";
                     string AlmocoLivre = "Marcar Almoço Livre";
@@ -651,8 +646,8 @@ namespace Ponto_Fácil
                     // can move both ways, column 1 only to the right, and column 6 only to the
                     // left. "dia Anterior" needs a row above row 1, and "dia Posterior" needs
                     // RowIndex < RowCount − 1.
-                    string DataFiltroOK = (dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null) ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                    if (DataFiltroOK != "")
+                    string BatidaClicada = (dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null) ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    if (BatidaClicada != "")
                     {
                         dgvEspelhoDePonto.ClearSelection();
                         dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
