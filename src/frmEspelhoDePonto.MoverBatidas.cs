@@ -276,24 +276,24 @@ namespace Ponto_Fácil
         /// </summary>
         private void MoverMarcacaoEsquerda_Click(DateTime Data, DataGridViewCellMouseEventArgs e)
         {
-            string ValorCelulaAnterior = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value == null ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value.ToString();
+            string ValorCelulaVizinha = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value == null ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value.ToString();
             string ValorCelulaAtual = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
 
-            dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ValorCelulaAnterior;
+            dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ValorCelulaVizinha;
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value = ValorCelulaAtual;
 
-            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
-            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string CampoVizinho = dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
+            string CampoClicado = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
-            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string CampoOriginalVizinho = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex - 1].Name;
+            string CampoOriginalClicado = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string QBatidaAtual = ValorCelulaAnterior;
-            string BatidaAtual = ValorCelulaAtual;
+            string OriginalDaVizinha = ValorCelulaVizinha;
+            string OriginalDaClicada = ValorCelulaAtual;
 
-            string BatidaAtualOriginal = "";
-            string BatidaAtualOriginalEsquerda = "";
+            string OriginalGuardadoVizinha = "";
+            string OriginalGuardadoClicada = "";
 
             foreach (DataRow row in dataTable.Rows)
             {
@@ -302,22 +302,21 @@ namespace Ponto_Fácil
 
                 if (DataLocalizar == Data)
                 {
-                    BatidaAtualOriginal = row.Field<string>(CampoAtual) == null ? "" : row.Field<string>(CampoAtual);
-                    BatidaAtualOriginalEsquerda = row.Field<string>(CampoEsquerdo) == null ? "" : row.Field<string>(CampoEsquerdo);
+                    OriginalGuardadoVizinha = row.Field<string>(CampoOriginalVizinho) == null ? "" : row.Field<string>(CampoOriginalVizinho);
+                    OriginalGuardadoClicada = row.Field<string>(CampoOriginalClicado) == null ? "" : row.Field<string>(CampoOriginalClicado);
                 }
 
             }
 
 
 
-            // Despite the names, ValorCelulaAnterior holds the left cell's text here, and
-            // QBatidaAtual is what lands in the clicked column's Original field. The '*' is
-            // stripped before saving, so the database holds the bare time while the grid still
-            // shows the mark.
-            if (ValorCelulaAnterior.Contains('*'))
+            // ValorCelulaVizinha holds the left cell's text here, and OriginalDaVizinha is what
+            // lands in the clicked column's Original field. The '*' is stripped before saving, so
+            // the database holds the bare time while the grid still shows the mark.
+            if (ValorCelulaVizinha.Contains('*'))
             {
-                ValorCelulaAnterior = ValorCelulaAnterior.Replace("*", "");
-                QBatidaAtual = BatidaAtualOriginal;
+                ValorCelulaVizinha = ValorCelulaVizinha.Replace("*", "");
+                OriginalDaVizinha = OriginalGuardadoVizinha;
 
             }
 
@@ -325,7 +324,7 @@ namespace Ponto_Fácil
             if (ValorCelulaAtual.Contains('*'))
             {
                 ValorCelulaAtual = ValorCelulaAtual.Replace("*", "");
-                BatidaAtual = BatidaAtualOriginalEsquerda;
+                OriginalDaClicada = OriginalGuardadoClicada;
 
             }
 
@@ -336,15 +335,15 @@ namespace Ponto_Fácil
             // Registros field, and "Original" plus that name must be one too. OleDb binds
             // parameters by position, not by name, so the four SET values must stay in this order,
             // ahead of @Data and @fk.
-            string updateQueryBatida = "UPDATE Registros SET " + CampoEsquerdoLogs + "=@QualBatida, " + CampoAtualLogs + "=@Batida, " + CampoEsquerdo + "=@OriginalAtual, " + CampoAtual + "=@OriginalEsquerda WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+            string updateQueryBatida = "UPDATE Registros SET " + CampoClicado + "=@QualBatida, " + CampoVizinho + "=@Batida, " + CampoOriginalClicado + "=@OriginalAtual, " + CampoOriginalVizinho + "=@OriginalEsquerda WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
             using (OleDbConnection connection = new OleDbConnection(strConn))
             {
                 using (OleDbCommand commandupdateQueryBatida = new OleDbCommand(updateQueryBatida, connection))
                 {
-                    commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", ValorCelulaAnterior);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", ValorCelulaVizinha);
                     commandupdateQueryBatida.Parameters.AddWithValue("@Batida", ValorCelulaAtual);
-                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalAtual", QBatidaAtual);
-                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalEsquerda", BatidaAtual);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalAtual", OriginalDaVizinha);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalEsquerda", OriginalDaClicada);
                     commandupdateQueryBatida.Parameters.AddWithValue("@Data", Data.ToShortDateString());
                     commandupdateQueryBatida.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
 
@@ -362,10 +361,10 @@ namespace Ponto_Fácil
                         {
                             foreach (DataRow row in rows)
                             {
-                                row[CampoEsquerdoLogs] = ValorCelulaAnterior;
-                                row[CampoAtualLogs] = ValorCelulaAtual;
-                                row[CampoEsquerdo] = QBatidaAtual;
-                                row[CampoAtual] = BatidaAtual;
+                                row[CampoClicado] = ValorCelulaVizinha;
+                                row[CampoVizinho] = ValorCelulaAtual;
+                                row[CampoOriginalClicado] = OriginalDaVizinha;
+                                row[CampoOriginalVizinho] = OriginalDaClicada;
                             }
 
                         }
@@ -399,32 +398,32 @@ namespace Ponto_Fácil
         /// </summary>
         private void MoverMarcacaoDireita_Click(DateTime Data, DataGridViewCellMouseEventArgs e)
         {
-            string ValorCelulaAnterior = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value == null ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value.ToString();
+            string ValorCelulaVizinha = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value == null ? "" : dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value.ToString();
             string ValorCelulaAtual = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
-            if (string.IsNullOrEmpty(ValorCelulaAnterior))
+            if (string.IsNullOrEmpty(ValorCelulaVizinha))
             {
                 MessageBox.Show("Sem marcação a direita !", "Não pode", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ValorCelulaAnterior;
+            dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ValorCelulaVizinha;
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value = ValorCelulaAtual;
 
 
-            string CampoAtualLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
-            string CampoEsquerdoLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string CampoVizinho = dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
+            string CampoClicado = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
-            string CampoEsquerdo = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string CampoOriginalVizinho = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex + 1].Name;
+            string CampoOriginalClicado = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
 
 
-            string QBatidaAtual = ValorCelulaAnterior;
-            string BatidaAtual = ValorCelulaAtual;
+            string OriginalDaVizinha = ValorCelulaVizinha;
+            string OriginalDaClicada = ValorCelulaAtual;
 
-            string BatidaAtualOriginal = "";
-            string BatidaAtualOriginalEsquerda = "";
+            string OriginalGuardadoVizinha = "";
+            string OriginalGuardadoClicada = "";
 
             foreach (DataRow row in dataTable.Rows)
             {
@@ -433,8 +432,8 @@ namespace Ponto_Fácil
 
                 if (DataLocalizar == Data)
                 {
-                    BatidaAtualOriginal = row.Field<string>(CampoAtual) == null ? "" : row.Field<string>(CampoAtual);
-                    BatidaAtualOriginalEsquerda = row.Field<string>(CampoEsquerdo) == null ? "" : row.Field<string>(CampoEsquerdo);
+                    OriginalGuardadoVizinha = row.Field<string>(CampoOriginalVizinho) == null ? "" : row.Field<string>(CampoOriginalVizinho);
+                    OriginalGuardadoClicada = row.Field<string>(CampoOriginalClicado) == null ? "" : row.Field<string>(CampoOriginalClicado);
                 }
 
             }
@@ -443,10 +442,10 @@ namespace Ponto_Fácil
 
             // The same '*' handling as the left move: a marked punch brings its stored Original
             // with it, and an unmarked one is its own Original.
-            if (ValorCelulaAnterior.Contains('*'))
+            if (ValorCelulaVizinha.Contains('*'))
             {
-                ValorCelulaAnterior = ValorCelulaAnterior.Replace("*", "");
-                QBatidaAtual = BatidaAtualOriginal;
+                ValorCelulaVizinha = ValorCelulaVizinha.Replace("*", "");
+                OriginalDaVizinha = OriginalGuardadoVizinha;
 
             }
 
@@ -454,21 +453,21 @@ namespace Ponto_Fácil
             if (ValorCelulaAtual.Contains('*'))
             {
                 ValorCelulaAtual = ValorCelulaAtual.Replace("*", "");
-                BatidaAtual = BatidaAtualOriginalEsquerda;
+                OriginalDaClicada = OriginalGuardadoClicada;
 
             }
 
 
 
-            string updateQueryBatida = "UPDATE Registros SET " + CampoEsquerdoLogs + "=@QualBatida, " + CampoAtualLogs + "=@Batida, " + CampoEsquerdo + "=@OriginalAtual, " + CampoAtual + "=@OriginalDireita WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+            string updateQueryBatida = "UPDATE Registros SET " + CampoClicado + "=@QualBatida, " + CampoVizinho + "=@Batida, " + CampoOriginalClicado + "=@OriginalAtual, " + CampoOriginalVizinho + "=@OriginalDireita WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
             using (OleDbConnection connection = new OleDbConnection(strConn))
             {
                 using (OleDbCommand commandupdateQueryBatida = new OleDbCommand(updateQueryBatida, connection))
                 {
-                    commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", ValorCelulaAnterior);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", ValorCelulaVizinha);
                     commandupdateQueryBatida.Parameters.AddWithValue("@Batida", ValorCelulaAtual);
-                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalAtual", QBatidaAtual);
-                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalDireita", BatidaAtual);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalAtual", OriginalDaVizinha);
+                    commandupdateQueryBatida.Parameters.AddWithValue("@OriginalDireita", OriginalDaClicada);
                     commandupdateQueryBatida.Parameters.AddWithValue("@Data", Data.ToShortDateString());
                     commandupdateQueryBatida.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
 
@@ -485,10 +484,10 @@ namespace Ponto_Fácil
                         {
                             foreach (DataRow row in rows)
                             {
-                                row[CampoEsquerdoLogs] = ValorCelulaAnterior;
-                                row[CampoAtualLogs] = ValorCelulaAtual;
-                                row[CampoEsquerdo] = QBatidaAtual;
-                                row[CampoAtual] = BatidaAtual;
+                                row[CampoClicado] = ValorCelulaVizinha;
+                                row[CampoVizinho] = ValorCelulaAtual;
+                                row[CampoOriginalClicado] = OriginalDaVizinha;
+                                row[CampoOriginalVizinho] = OriginalDaClicada;
                             }
 
                         }
