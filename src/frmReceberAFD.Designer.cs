@@ -235,7 +235,7 @@ namespace Ponto_Fácil
             this.btnLocalizarAFD.Size = new System.Drawing.Size(35, 35);
             this.btnLocalizarAFD.TabIndex = 361;
             this.btnLocalizarAFD.UseVisualStyleBackColor = false;
-            this.btnLocalizarAFD.Click += new System.EventHandler(this.btnLocalizarAFD_Click_1);
+            this.btnLocalizarAFD.Click += new System.EventHandler(this.btnLocalizarAFD_Click);
             // 
             // lblTotaldeLinhas
             // 

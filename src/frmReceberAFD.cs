@@ -145,8 +145,9 @@ namespace Ponto_Fácil
         {
             List<RegistroPonto> ListaDeRegistros = new List<RegistroPonto>();
 
-            // The count comes from the label filled at 883 or 980, not from the text box. A path
-            // typed by hand keeps the previous count, and with "0" the import is refused.
+            // The count comes from the label filled by btnLocalizarAFD_Click or LerCaminhoAFD, not
+            // from the text box. A path typed by hand keeps the previous count, and with "0" the
+            // import is refused.
             int totalLinhas = Convert.ToInt32(lblTotaldeLinhas.Text);
 
             if (totalLinhas == 0)
@@ -161,7 +162,7 @@ namespace Ponto_Fácil
                     return;
             }
 
-            // This is reached only after a Yes at 507. Without the filter, a file over 100000
+            // This is reached only after a Yes above. Without the filter, a file over 100000
             // lines always stops here; the button pressed is ignored.
             if (totalLinhas > 100000 && ckbFiltrar.Checked == false)
             {
@@ -214,9 +215,9 @@ namespace Ponto_Fácil
                             {
                                 string dd = line.Substring(10, 2) + "/" + line.Substring(12, 2) + "/" + line.Substring(14, 4);
                                 // Convert.ToDateTime parses "dd/MM/yyyy" with the current culture.
-                                // An unparsable date throws, and the catch at 579 ends the whole
-                                // read. This means the validity check at 637 only sees bad dates
-                                // when the filter is off.
+                                // An unparsable date throws, and the catch below ends the whole
+                                // read. This means the date and time check of the import loop
+                                // only sees bad dates when the filter is off.
                                 DateTime valor = Convert.ToDateTime(dd);
 
                                 // Both bounds are inclusive, and valor has no time part. For
@@ -331,7 +332,7 @@ namespace Ponto_Fácil
 
 
                         // The match is by text, so a stored time counts as a duplicate only when
-                        // it reads exactly as the HH:mm built at 570.
+                        // it reads exactly as the HH:mm built from the AFD line.
                         if (regist.Hora == ent1 || regist.Hora == sai1 || regist.Hora == ent2 || regist.Hora == sai2)
                         {
                             ClasseBatidasRejeitadas newItem = new ClasseBatidasRejeitadas
@@ -350,7 +351,7 @@ namespace Ponto_Fácil
                             string SQL = "";
 
                             // TemRegistro separates "no row for this day" (insert) from "row
-                            // exists with all four slots empty" (update Ent1 at 718).
+                            // exists with all four slots empty" (update Ent1 below).
                             if (ent1 == "" && sai1 == "" && ent2 == "" && sai2 == "" && TemRegistro == false)
                             {
                                 PopularDadosHorarioPeloCodigo(CodigoHorarioUsuario, regist.Data);
@@ -400,9 +401,9 @@ namespace Ponto_Fácil
                             else
                             {
                                 SQL = "UPDATE Registros ";
-                                string SQLTRUE = " WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                                string whereSql = " WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
 
-                                // This text is replaced at 747 once the slot is known.
+                                // This text is replaced once the slot is known.
                                 using (OleDbCommand commandUPDATE = new OleDbCommand(SQL, connectionDAT1))
                                 {
                                     if (ent1 == "" && sai1 == "" && ent2 == "" && sai2 == "")
@@ -410,25 +411,25 @@ namespace Ponto_Fácil
                                         // Slots fill strictly left to right. For example, a row
                                         // holding only Ent1 = 08:00 sends the next punch, 12:00,
                                         // to Sai1.
-                                        SQL = SQL + " SET Ent1=@Ent1, OriginalEnt1=@OriginalEnt1 " + SQLTRUE;
+                                        SQL = SQL + " SET Ent1=@Ent1, OriginalEnt1=@OriginalEnt1 " + whereSql;
                                         commandUPDATE.Parameters.AddWithValue("@Ent1", regist.Hora);
                                         commandUPDATE.Parameters.AddWithValue("@OriginalEnt1", regist.Hora);
                                     }
                                     else if (ent1 != "" && sai1 == "" && ent2 == "" && sai2 == "")
                                     {
-                                        SQL = SQL + " SET Sai1=@Sai1, OriginalSai1=@OriginalSai1 " + SQLTRUE;
+                                        SQL = SQL + " SET Sai1=@Sai1, OriginalSai1=@OriginalSai1 " + whereSql;
                                         commandUPDATE.Parameters.AddWithValue("@Sai1", regist.Hora);
                                         commandUPDATE.Parameters.AddWithValue("@OriginalSai1", regist.Hora);
                                     }
                                     else if (ent1 != "" && sai1 != "" && ent2 == "" && sai2 == "")
                                     {
-                                        SQL = SQL + " SET Ent2=@Ent2, OriginalEnt2=@OriginalEnt2 " + SQLTRUE;
+                                        SQL = SQL + " SET Ent2=@Ent2, OriginalEnt2=@OriginalEnt2 " + whereSql;
                                         commandUPDATE.Parameters.AddWithValue("@Ent2", regist.Hora);
                                         commandUPDATE.Parameters.AddWithValue("@OriginalEnt2", regist.Hora);
                                     }
                                     else if (ent1 != "" && sai1 != "" && ent2 != "" && sai2 == "")
                                     {
-                                        SQL = SQL + " SET Sai2=@Sai2, OriginalSai2=@OriginalSai2 " + SQLTRUE;
+                                        SQL = SQL + " SET Sai2=@Sai2, OriginalSai2=@OriginalSai2 " + whereSql;
                                         commandUPDATE.Parameters.AddWithValue("@Sai2", regist.Hora);
                                         commandUPDATE.Parameters.AddWithValue("@OriginalSai2", regist.Hora);
                                     }
@@ -571,7 +572,7 @@ namespace Ponto_Fácil
             }
         }
 
-        private void btnLocalizarAFD_Click_1(object sender, EventArgs e)
+        private void btnLocalizarAFD_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.FileName = "";
@@ -622,8 +623,7 @@ namespace Ponto_Fácil
             string dia = dataEsco.ToString("dddd");
             string[] diasemana = dia.Split('-');
             string dia1 = diasemana[0];
-            string primeiraletra = char.ToUpper(dia1[0]) + dia1.Substring(1);
-            string diaPesquisado = primeiraletra;
+            string diaPesquisado = char.ToUpper(dia1[0]) + dia1.Substring(1);
 
             HCodigo = "";
             HSemana = ""; HEnt1 = ""; HSai1 = "";
@@ -638,36 +638,36 @@ namespace Ponto_Fácil
             HSepararNoturna = false;
             HNoturnoReduzido = "";
 
-            foreach (Horario func in ListadeHorarios)
+            foreach (Horario horario in ListadeHorarios)
             {
                 // Contains lets one Semana list several days. The first horario with this code and
                 // day wins. If none matches, the row is still inserted with the blank/false
                 // defaults set above.
-                if (func.Codigo != Codigo || !func.Semana.Contains(diaPesquisado))
+                if (horario.Codigo != Codigo || !horario.Semana.Contains(diaPesquisado))
                     continue;
 
 
-                HSemana = func.Semana;
-                HEnt1 = func.Ent1;
-                HSai1 = func.Sai1;
-                HEnt2 = func.Ent2;
-                HSai2 = func.Sai2;
-                HCarga = func.Carga;
+                HSemana = horario.Semana;
+                HEnt1 = horario.Ent1;
+                HSai1 = horario.Sai1;
+                HEnt2 = horario.Ent2;
+                HSai2 = horario.Sai2;
+                HCarga = horario.Carga;
                 // Convert.ToBoolean accepts only "True"/"False" text in any case. Any other text
-                // throws and ends the import through the catch at 765.
-                HFolga = Convert.ToBoolean(func.Folga);
-                HNeutro = Convert.ToBoolean(func.Neutro);
+                // throws and ends the import through its catch.
+                HFolga = Convert.ToBoolean(horario.Folga);
+                HNeutro = Convert.ToBoolean(horario.Neutro);
 
-                HFechamento = func.Fechamento;
+                HFechamento = horario.Fechamento;
 
-                HAlmoçoLivre = Convert.ToBoolean(func.AlmoçoLivre);
-                HCompensado = Convert.ToBoolean(func.Compensado);
+                HAlmoçoLivre = Convert.ToBoolean(horario.AlmoçoLivre);
+                HCompensado = Convert.ToBoolean(horario.Compensado);
 
-                HToleranciaExtra = func.ToleranciaExtra;
-                HToleranciaFalta = func.ToleranciaFalta;
+                HToleranciaExtra = horario.ToleranciaExtra;
+                HToleranciaFalta = horario.ToleranciaFalta;
 
-                HSepararNoturna = Convert.ToBoolean(func.SepararNoturna);
-                HNoturnoReduzido = func.NoturnoReduzido;
+                HSepararNoturna = Convert.ToBoolean(horario.SepararNoturna);
+                HNoturnoReduzido = horario.NoturnoReduzido;
 
                 break;
             }
@@ -681,7 +681,7 @@ namespace Ponto_Fácil
         private void LerCaminhoAFD()
         {
             string arquivoConfig = "config.ini";
-            string novaLinha = "afd";
+            string chave = "afd";
 
             // Verifica se o arquivo existe
             if (System.IO.File.Exists(arquivoConfig))
@@ -693,7 +693,7 @@ namespace Ponto_Fácil
                 {
                     // The first line containing "afd" anywhere is taken as the path line. Replace
                     // then removes every "afd " in it, not only the prefix.
-                    if (item.Contains(novaLinha))
+                    if (item.Contains(chave))
                     {
                         // If the remembered file is missing or unreadable, the path stays in the
                         // box but the count stays as before, "0" on load. Import then refuses
