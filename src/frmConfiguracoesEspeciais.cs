@@ -109,10 +109,10 @@ namespace Ponto_Fácil
                 string fim = dataFim.ToString("dd/MM/yyyy");
 
                 // Captura os índices selecionados nos ComboBoxes
-                string NomeJustificativaConsulta = cbbJustificativas.SelectedValue.ToString();
+                string CodigoJustificativaConsulta = cbbJustificativas.SelectedValue.ToString();
                 // SelectedValue is null when nothing is selected. ToString then throws, and the
                 // catch logs it and shows the message.
-                string NomeFuncionarioConsulta = cbbFuncionarios.SelectedValue.ToString();
+                string CodigoFuncionarioConsulta = cbbFuncionarios.SelectedValue.ToString();
 
                 // Conexão com o banco de dados
                 using (OleDbConnection conexao = new OleDbConnection(_strConn))
@@ -159,8 +159,8 @@ namespace Ponto_Fácil
                             // The check column is unbound, so it survives a new DataSource.
                             // Rebuilding the rows resets every box to unchecked.
                             dgvJustificativasLançadas.DataSource = dados;
-                            FuncionarioListado = NomeFuncionarioConsulta;
-                            JustificativaListada = NomeJustificativaConsulta;
+                            FuncionarioListado = CodigoFuncionarioConsulta;
+                            JustificativaListada = CodigoJustificativaConsulta;
                             NomeFuncionarioListado = cbbFuncionarios.Text;
                             NomeJustificativaListada = cbbJustificativas.Text;
                             // AllowUserToAddRows is false, so RowCount has no placeholder row and
@@ -299,7 +299,7 @@ namespace Ponto_Fácil
 
         private void lkApagarJustificativasSelecionadas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            bool SelecionouTodos = false;
+            bool SelecionouAlgum = false;
             foreach (DataGridViewRow row in dgvJustificativasLançadas.Rows)
             {
                 // Convert.ToBoolean(null) is false, so a checkbox cell never touched counts as
@@ -308,13 +308,13 @@ namespace Ponto_Fácil
                 if (Convert.ToBoolean(row.Cells["Selecionar"].Value))
                 {
                     // Se pelo menos um checkbox estiver marcado, continua
-                    SelecionouTodos = true;
+                    SelecionouAlgum = true;
                     break; // Sai do loop se encontrar pelo menos um marcado
                 }
             }
 
             // Se não encontrar nenhuma linha marcada, exibe uma mensagem e não executa nada
-            if (!SelecionouTodos)
+            if (!SelecionouAlgum)
             {
                 MessageBox.Show("Nenhum registro foi selecionado para exclusão.",
                                 "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -344,15 +344,11 @@ namespace Ponto_Fácil
                     // rows give entries ending in 1, 2 and 3.
                     contadorAcoes++; // Incrementa o contador a cada exclusão
 
-                    // Obtém os valores relevantes para a exclusão
-                    string NomeJustificativaConsulta = JustificativaListada;
                     // The grid row holds only Data, Nome and NomeEmpresa, so the employee and
                     // justification keys are those of the listing, whatever the combo boxes
-                    // show now.
-                    string NomeFuncionarioConsulta = FuncionarioListado;
-                    // Rows[row.Index] is the same row. The DateTime becomes text in the current
-                    // culture's format before it is bound.
-                    string DataParaApagar = dgvJustificativasLançadas.Rows[row.Index].Cells["Data"].Value.ToString();
+                    // show now. The DateTime becomes text in the current culture's format
+                    // before it is bound.
+                    string DataParaApagar = row.Cells["Data"].Value.ToString();
 
                     // SQL para exclusão do registro correspondente
                     string ApagaJustificativasLancadas = "DELETE FROM JustificativasLancadas " +
@@ -371,8 +367,8 @@ namespace Ponto_Fácil
                             // Binding is positional here too, so keep Data, CF and CJ in the order
                             // they appear in the DELETE text.
                             comando.Parameters.AddWithValue("@Data", DataParaApagar);
-                            comando.Parameters.AddWithValue("@CF", NomeFuncionarioConsulta);
-                            comando.Parameters.AddWithValue("@CJ", NomeJustificativaConsulta);
+                            comando.Parameters.AddWithValue("@CF", FuncionarioListado);
+                            comando.Parameters.AddWithValue("@CJ", JustificativaListada);
 
                             try
                             {
