@@ -910,34 +910,34 @@ namespace Ponto_Fácil
                     ToleranciaAtraso = TimeSpan.Zero;
             }
 
-            TimeSpan TotalDesconto = TimeSpan.Zero;
+            TimeSpan TotalTrabalhado = TimeSpan.Zero;
 
             if (HJustificativaNormais == "True")
             {
-                TotalDesconto = Carga1 + Carga2 + Carga3 + TimeSpan.Parse(MemJustificativaValor);
+                TotalTrabalhado = Carga1 + Carga2 + Carga3 + TimeSpan.Parse(MemJustificativaValor);
             }
             else
-                TotalDesconto = Carga1 + Carga2 + Carga3;
+                TotalTrabalhado = Carga1 + Carga2 + Carga3;
 
             // Normal hours are capped at the daily load.
-            if (TotalDesconto > HCargaTotal)
+            if (TotalTrabalhado > HCargaTotal)
             {
                 SomaTotalNormais = SomaTotalNormais + HCargaTotal;
                 return HCargaTotal.ToString(@"hh\:mm");
             }
-            else if (TotalDesconto != TimeSpan.Zero)
+            else if (TotalTrabalhado != TimeSpan.Zero)
             {
                 // A shortfall within the tolerance is rounded up to the full load. With load 08:00
                 // and tolerance 10, 07:52 worked gives 08:00 and 07:45 gives 07:45.
-                if (TotalDesconto >= HCargaTotal - ToleranciaAtraso)
+                if (TotalTrabalhado >= HCargaTotal - ToleranciaAtraso)
                 {
                     SomaTotalNormais = SomaTotalNormais + HCargaTotal;
                     return HCargaTotal.ToString(@"hh\:mm");
                 }
                 else
                 {
-                    SomaTotalNormais = SomaTotalNormais + TotalDesconto;
-                    return TotalDesconto.ToString(@"hh\:mm");
+                    SomaTotalNormais = SomaTotalNormais + TotalTrabalhado;
+                    return TotalTrabalhado.ToString(@"hh\:mm");
                 }
             }
             else

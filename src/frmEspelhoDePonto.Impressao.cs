@@ -684,7 +684,6 @@ namespace Ponto_Fácil
             HFolga = false;
             HCompensado = false;
             HAlmoçoLivre = false;
-            HCompensado = false;
             HNeutro = false;
             HToleranciaExtra = "";
             HToleranciaAtraso = "";
@@ -727,7 +726,6 @@ namespace Ponto_Fácil
                     HFolga = row.Field<bool>("Folga");
                     HCompensado = row.Field<bool>("Compensado");
                     HAlmoçoLivre = row.Field<bool>("AlmoçoLivre");
-                    HCompensado = row.Field<bool>("Compensado");
                     HNeutro = row.Field<bool>("Neutro");
                     HToleranciaExtra = row.Field<string>("ToleranciaExtra");
                     HToleranciaAtraso = row.Field<string>("ToleranciaFalta");

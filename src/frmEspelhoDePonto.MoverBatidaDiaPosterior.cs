@@ -41,9 +41,9 @@ namespace Ponto_Fácil
                 dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[CampoVazio].Value = Mover;
                 // Each punch column has a matching "Original" column. For example, moving Sai2
                 // into Ent1 writes OriginalEnt1 and clears OriginalSai2.
-                string Original = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+                string CampoMovido = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
                 string OriginalEscolhida = "Original" + CampoVazio;
-                string OriginalApagar = "Original" + Original;
+                string OriginalApagar = "Original" + CampoMovido;
                 if (Mover.Contains('*'))//cor original batida de ponto
                 {
                     Mover = Mover.Replace("*", "");
@@ -63,13 +63,13 @@ namespace Ponto_Fácil
                 }
                 // Reads Neutro from the row of the next day, the one that receives the punch. It
                 // stays false when that row is absent.
-                bool DiaAnteriorNeutro = false;
+                bool DiaPosteriorNeutro = false;
                 foreach (DataRow x in dataTable.Rows)
                 {
                     DateTime DT = x.Field<DateTime>("Data").Date;
                     if (DT == Data.AddDays(1))
                     {
-                        DiaAnteriorNeutro = x.Field<bool>("Neutro");
+                        DiaPosteriorNeutro = x.Field<bool>("Neutro");
                         break;
                     }
                 }
@@ -79,11 +79,11 @@ namespace Ponto_Fácil
                 // When the first free slot of the next day is Ent1, it holds no other punch and that
                 // day is not Neutro, it is treated as having no stored record, and one is inserted
                 // instead of updated.
-                if ((CampoVazio != "Ent1") || DiaAnteriorNeutro || Validar.Any(x => x != CampoVazio && !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[x].Value?.ToString())))
+                if ((CampoVazio != "Ent1") || DiaPosteriorNeutro || Validar.Any(x => x != CampoVazio && !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[x].Value?.ToString())))
                 {
                     SQL = "UPDATE Registros SET " + CampoVazio + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     // Clears both the moved slot and its original on the row for Data.
-                    SQL2 = "UPDATE Registros SET " + Original + "=@QualBatida, " + OriginalApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    SQL2 = "UPDATE Registros SET " + CampoMovido + "=@QualBatida, " + OriginalApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     using (OleDbConnection conn = new OleDbConnection(strConn))
                     {
                         using (OleDbCommand cmd = new OleDbCommand(SQL, conn))
@@ -120,7 +120,7 @@ namespace Ponto_Fácil
                                         foreach (DataRow x in result)
                                         {
                                             x[OriginalApagar] = "";
-                                            x[Original] = "";
+                                            x[CampoMovido] = "";
                                         }
                                     }
                                     string query2 = string.Format("Data = '{0}' AND fk_CodigoFuncionario = '{1}'", Data.AddDays(1), SelectedValuecbbFuncionario);
@@ -232,11 +232,11 @@ namespace Ponto_Fácil
                 // inserted (SQL2 empty: the record of Data is untouched so far), the whole record
                 // of Data for this employee is deleted when no other punch is left in it;
                 // otherwise only the moved slot is cleared.
-                if (Original == "Ent1" || SQL2 == "")
+                if (CampoMovido == "Ent1" || SQL2 == "")
                 {
                     String SQL4 = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     if (Validar.Any(x => !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex].Cells[x].Value?.ToString())))
-                        SQL4 = "UPDATE Registros SET " + Original + "=NULL, " + OriginalApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                        SQL4 = "UPDATE Registros SET " + CampoMovido + "=NULL, " + OriginalApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                     using (OleDbConnection conn = new OleDbConnection(strConn))
                     {
                         using (OleDbCommand cmd = new OleDbCommand(SQL4, conn))
