@@ -499,12 +499,12 @@ namespace Ponto_Fácil
                 {
                     string strDel = "DELETE FROM Extras  WHERE Codigo = @Codigo ";
 
-                    System.Data.OleDb.OleDbConnection conDeleteHorario = new System.Data.OleDb.OleDbConnection(_strConn);
-                    System.Data.OleDb.OleDbCommand cmdDel = new System.Data.OleDb.OleDbCommand(strDel, conDeleteHorario);
+                    System.Data.OleDb.OleDbConnection conDeleteExtras = new System.Data.OleDb.OleDbConnection(_strConn);
+                    System.Data.OleDb.OleDbCommand cmdDel = new System.Data.OleDb.OleDbCommand(strDel, conDeleteExtras);
                     cmdDel.Parameters.AddWithValue("@Codigo", fk_CodigoExtras);
-                    conDeleteHorario.Open();
+                    conDeleteExtras.Open();
                     cmdDel.ExecuteNonQuery();
-                    conDeleteHorario.Close();
+                    conDeleteExtras.Close();
                     return "";
                 }
 
@@ -573,7 +573,7 @@ namespace Ponto_Fácil
                 return null;
             }
 
-            return CodigoExtrasRetorno.ToString();
+            return CodigoExtrasRetorno;
         }
 
         private void SalvarHorario()
@@ -600,23 +600,23 @@ namespace Ponto_Fácil
             try
             {
 
-                System.Data.OleDb.OleDbConnection objConnect_DELHORARIO = new System.Data.OleDb.OleDbConnection(_strConn);
+                System.Data.OleDb.OleDbConnection objConnect_SALVARHORARIO = new System.Data.OleDb.OleDbConnection(_strConn);
                 //comando para buscar dados
-                string sql_DELHORARIO = "";
+                string sql_SALVARHORARIO = "";
 
                 if (CadAlt == "Cad")
                 {
                     // The code is recomputed as the highest existing Codigo plus one right before
                     // the INSERT. This replaces the code shown when Incluir was clicked.
                     ProximoCodigoLivre();
-                    sql_DELHORARIO = "INSERT INTO  Horarios(Codigo, Semana, descricao,ent1,sai1,ent2,sai2,ent3,sai3,carga,folga,Compensado, Neutro, AlmoçoLivre "
+                    sql_SALVARHORARIO = "INSERT INTO  Horarios(Codigo, Semana, descricao,ent1,sai1,ent2,sai2,ent3,sai3,carga,folga,Compensado, Neutro, AlmoçoLivre "
                         + " ,fechamento, Art58, ToleranciaFalta, ToleranciaExtra, SepararNoturna, NoturnoReduzido, fk_CodigoExtras) "
                         + " Values(@Codigo, @Semana, @descricao,@ent1,@sai1,@ent2,@sai2,@ent3,@sai3,@carga,@folga,@Compensado, @Neutro, @AlmoçoLivre "
                         + " ,@fechamento, @Art58, @ToleranciaFalta, @ToleranciaExtra, @SepararNoturna, @NoturnoReduzido ,@fk_CodigoExtras)";
                 }
                 if (CadAlt == "Alt")
                 {
-                    sql_DELHORARIO = "UPDATE Horarios " +
+                    sql_SALVARHORARIO = "UPDATE Horarios " +
                 " SET Codigo=@Codigo, Semana=@Semana, descricao=@descricao,ent1=@ent1,sai1=@sai1,ent2=@ent2" +
                 ",sai2=@sai2,ent3=@ent3,sai3=@sai3,carga=@carga, folga=@folga,Compensado=@Compensado, Neutro=@Neutro, AlmoçoLivre=@AlmoçoLivre" +
                 ", fechamento=@fechamento, Art58=@Art58, ToleranciaFalta=@ToleranciaFalta, ToleranciaExtra=@ToleranciaExtra " +
@@ -634,7 +634,7 @@ namespace Ponto_Fácil
                 // written.
                 for (int i = 0; i < dgvCadastroHorario.RowCount; i++)//FOR 1 - ROW (LINHAS) Pegando cada uma das LINHAS do DGV, que correspondem aos dias da semana
                 {
-                    System.Data.OleDb.OleDbCommand objcommand_INSERTHORARIO = new System.Data.OleDb.OleDbCommand(sql_DELHORARIO, objConnect_DELHORARIO);
+                    System.Data.OleDb.OleDbCommand objcommand_INSERTHORARIO = new System.Data.OleDb.OleDbCommand(sql_SALVARHORARIO, objConnect_SALVARHORARIO);
 
                     // OLE DB binds parameters by position, not by name, so these calls must follow
                     // the order of the placeholders in the SQL text. For the UPDATE, the first two
@@ -653,18 +653,18 @@ namespace Ponto_Fácil
                     objcommand_INSERTHORARIO.Parameters.AddWithValue("@carga", (dgvCadastroHorario.Rows[i].Cells["Carga"].Value != null && !string.IsNullOrEmpty(dgvCadastroHorario.Rows[i].Cells["Carga"].Value.ToString())) ? dgvCadastroHorario.Rows[i].Cells["Carga"].Value.ToString() : "");
                     // Checkbox cells stay null until touched, and null counts as false. Otherwise
                     // the value's text ("True" or "False") is converted.
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@folga", ((dgvCadastroHorario.Rows[i].Cells["Folga"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Folga"].Value.ToString())) ? 1 : 0) != 0);
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Compensado", ((dgvCadastroHorario.Rows[i].Cells["Compensado"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Compensado"].Value.ToString())) ? 1 : 0) != 0);
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Neutro", ((dgvCadastroHorario.Rows[i].Cells["Neutro"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Neutro"].Value.ToString())) ? 1 : 0) != 0);
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@AlmoçoLivre", ((dgvCadastroHorario.Rows[i].Cells["Almoço Livre"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Almoço Livre"].Value.ToString())) ? 1 : 0) != 0);
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@folga", (dgvCadastroHorario.Rows[i].Cells["Folga"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Folga"].Value.ToString())));
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Compensado", (dgvCadastroHorario.Rows[i].Cells["Compensado"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Compensado"].Value.ToString())));
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Neutro", (dgvCadastroHorario.Rows[i].Cells["Neutro"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Neutro"].Value.ToString())));
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@AlmoçoLivre", (dgvCadastroHorario.Rows[i].Cells["Almoço Livre"].Value != null && Convert.ToBoolean(dgvCadastroHorario.Rows[i].Cells["Almoço Livre"].Value.ToString())));
                     // An empty Fechamento is stored as "0".
                     objcommand_INSERTHORARIO.Parameters.AddWithValue("@fechamento", (dgvCadastroHorario.Rows[i].Cells["Fechamento"].Value != null && !string.IsNullOrEmpty(dgvCadastroHorario.Rows[i].Cells["Fechamento"].Value.ToString())) ? dgvCadastroHorario.Rows[i].Cells["Fechamento"].Value.ToString() : "0");
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Art58", ((rbArt58.Checked ? 1 : 0) != 0));
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@Art58", rbArt58.Checked);
                     // With the Art58 option chosen, both tolerances are stored as "5" whatever the
                     // numeric boxes show.
                     objcommand_INSERTHORARIO.Parameters.AddWithValue("@ToleranciaFalta", !rbToleranciaEspecifica.Checked ? "5" : nudToleranciaAtraso.Text);
                     objcommand_INSERTHORARIO.Parameters.AddWithValue("@ToleranciaExtra", !rbToleranciaEspecifica.Checked ? "5" : nudToleranciaExtra.Text);
-                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@SepararNoturna", ((ckbSepararNoturnas.Checked ? 1 : 0) != 0));
+                    objcommand_INSERTHORARIO.Parameters.AddWithValue("@SepararNoturna", ckbSepararNoturnas.Checked);
                     // An empty string marks night reduction as off. popularDGVHorarioNovo checks
                     // the box only when this field is not empty.
                     objcommand_INSERTHORARIO.Parameters.AddWithValue("@NoturnoReduzido", !ckbNoturnoReduzido.Checked ? "" : txtNoturnoReduzido.Text);
@@ -681,9 +681,9 @@ namespace Ponto_Fácil
                         objcommand_INSERTHORARIO.Parameters.AddWithValue("@Semana", dgvCadastroHorario.Rows[i].Cells[0].Value);
                     }
 
-                    objConnect_DELHORARIO.Open();
+                    objConnect_SALVARHORARIO.Open();
                     objcommand_INSERTHORARIO.ExecuteNonQuery();
-                    objConnect_DELHORARIO.Close();
+                    objConnect_SALVARHORARIO.Close();
 
 
                 }
@@ -1014,10 +1014,8 @@ namespace Ponto_Fácil
         /// </summary>
         private bool Excluir()
         {
-            string Descricao = Original;
-
             // Button2 is the default, so pressing Enter answers No.
-            if (MessageBox.Show("Deseja Excluir Horário " + Descricao + " ?", "Atenção, essa ação é irreversível", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "NO")
+            if (MessageBox.Show("Deseja Excluir Horário " + Original + " ?", "Atenção, essa ação é irreversível", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2).ToString().ToUpper() == "NO")
             {
                 return false;
             }
