@@ -195,10 +195,10 @@ namespace Ponto_Fácil
         }
         public void PesquisarFuncionários()
         {
-            string txtPesquisarDadosFunc = txtPesquisar.Text.Trim();
+            string termoPesquisa = txtPesquisar.Text.Trim();
             // The combo items are upper-case, and upper-casing here keeps the comparison with the
             // branch literals exact.
-            string txtBuscaFunc = cbbTipoDePesquisa.Text.ToUpper();
+            string tipoPesquisa = cbbTipoDePesquisa.Text.ToUpper();
 
             string pesquisaSQL = "SELECT Funcionarios.Codigo, Funcionarios.Nome, Funcionarios.CPF, Funcionarios.PIS, Funcionarios.Matricula  " +
                  " , Funcionarios.Identificador, Funcionarios.CTPS, Funcionarios.Empresa, Funcionarios.Horario, Funcionarios.Funcao " +
@@ -208,23 +208,23 @@ namespace Ponto_Fácil
                  " Funcoes ON Funcionarios.Funcao = Funcoes.Codigo)  INNER JOIN Departamentos ON Funcionarios.Departamento = Departamentos.Codigo)  " +
                  " INNER JOIN Empresas ON Funcionarios.Empresa = Empresas.Codigo ";
 
-            if (txtBuscaFunc == "NOME")
+            if (tipoPesquisa == "NOME")
             {
                 pesquisaSQL += " WHERE Funcionarios.Nome LIKE @Pesquisar";
             }
-            else if (txtBuscaFunc == "CPF")
+            else if (tipoPesquisa == "CPF")
             {
 
 
                 pesquisaSQL += " WHERE Funcionarios.CPF LIKE @Pesquisar";
             }
-            else if (txtBuscaFunc == "PIS")
+            else if (tipoPesquisa == "PIS")
             {
 
 
                 pesquisaSQL += " WHERE Funcionarios.PIS LIKE @Pesquisar";
             }
-            else if (txtBuscaFunc == "MATRICULA")
+            else if (tipoPesquisa == "MATRICULA")
             {
 
 
@@ -233,7 +233,7 @@ namespace Ponto_Fácil
 
                 pesquisaSQL += " WHERE Funcionarios.Matricula LIKE @Pesquisar";
             }
-            else if (txtBuscaFunc == "IDENTIFICADOR")
+            else if (tipoPesquisa == "IDENTIFICADOR")
             {
 
 
@@ -254,7 +254,7 @@ namespace Ponto_Fácil
             objcommand = new OleDbCommand(pesquisaSQL, objConnect);
             // Wrapping the term in % makes it a substring match. An empty term matches every
             // dismissed employee with a non-null value in the chosen column.
-            objcommand.Parameters.AddWithValue("@Pesquisar", "%" + txtPesquisarDadosFunc + "%");
+            objcommand.Parameters.AddWithValue("@Pesquisar", "%" + termoPesquisa + "%");
 
             try
             {
