@@ -195,7 +195,7 @@ namespace Ponto_Fácil
         /// Registros has no row for that day, the UPDATE affects nothing and no row is created.
         /// Totals are not recalculated here.
         /// </summary>
-        private void Opcao3_Click(object sender, EventArgs e, DateTime data, bool Marcar)
+        private void Opcao4Folga_Click(object sender, EventArgs e, DateTime data, bool Marcar)
         {
 
 
