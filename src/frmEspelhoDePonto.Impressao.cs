@@ -339,7 +339,7 @@ namespace Ponto_Fácil
                     }
                     // The page's employee is printed on one row, with a rule drawn across the
                     // grid width.
-                    e.Graphics.DrawString(item.ToString(), font, System.Drawing.Brushes.Black, x, y);
+                    e.Graphics.DrawString(item, font, System.Drawing.Brushes.Black, x, y);
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x + dataGridView.Width, y);
                     y += rowHeight;
                 }
@@ -567,7 +567,7 @@ namespace Ponto_Fácil
                         e.HasMorePages = true;
                         return;
                     }
-                    e.Graphics.DrawString(item.ToString(), font, System.Drawing.Brushes.Black, x, y);
+                    e.Graphics.DrawString(item, font, System.Drawing.Brushes.Black, x, y);
                     e.Graphics.DrawLine(System.Drawing.Pens.Black, x, y, x + 75, y);
                     y += rowHeight;
                 }

@@ -35,21 +35,21 @@ namespace Ponto_Fácil
             }
             else
             {
-                string Mover = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                string BatidaMovida = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                 //////Vazio
                 dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
-                dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[CampoVazio].Value = Mover;
+                dgvEspelhoDePonto.Rows[e.RowIndex + 1].Cells[CampoVazio].Value = BatidaMovida;
                 // Each punch column has a matching "Original" column. For example, moving Sai2
                 // into Ent1 writes OriginalEnt1 and clears OriginalSai2.
                 string CampoMovido = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
                 string OriginalEscolhida = "Original" + CampoVazio;
                 string OriginalApagar = "Original" + CampoMovido;
-                if (Mover.Contains('*'))//cor original batida de ponto
+                if (BatidaMovida.Contains('*'))//cor original batida de ponto
                 {
-                    Mover = Mover.Replace("*", "");
+                    BatidaMovida = BatidaMovida.Replace("*", "");
                 }
 
-                string MoverOriginal = "";
+                string OriginalMovida = "";
                 // Takes the stored original value of the moved slot from the row for Data; a null
                 // value becomes "".
                 foreach (DataRow x in dataTable.Rows)
@@ -57,7 +57,7 @@ namespace Ponto_Fácil
                     DateTime DT = x.Field<DateTime>("Data").Date;
                     if (DT == Data)
                     {
-                        MoverOriginal = x.Field<string>(OriginalApagar) == null ? "" : x.Field<string>(OriginalApagar);
+                        OriginalMovida = x.Field<string>(OriginalApagar) == null ? "" : x.Field<string>(OriginalApagar);
                         break;
                     }
                 }
@@ -93,8 +93,8 @@ namespace Ponto_Fácil
                                 // OLE DB binds parameters by position, not by name, so these four
                                 // AddWithValue calls must follow the order of the placeholders in
                                 // SQL; the same applies to cmd2 and to every command below.
-                                cmd.Parameters.AddWithValue("@QualBatida", Mover);
-                                cmd.Parameters.AddWithValue("@Batida", MoverOriginal);
+                                cmd.Parameters.AddWithValue("@QualBatida", BatidaMovida);
+                                cmd.Parameters.AddWithValue("@Batida", OriginalMovida);
                                 cmd.Parameters.AddWithValue("@Data", Data.AddDays(1).ToShortDateString());
                                 cmd.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
 
@@ -129,8 +129,8 @@ namespace Ponto_Fácil
                                     {
                                         foreach (DataRow x in result2)
                                         {
-                                            x[CampoVazio] = Mover;
-                                            x[OriginalEscolhida] = MoverOriginal;
+                                            x[CampoVazio] = BatidaMovida;
+                                            x[OriginalEscolhida] = OriginalMovida;
                                         }
                                     }
                                 }
@@ -175,7 +175,7 @@ namespace Ponto_Fácil
                         {
                             cmd.Parameters.AddWithValue("@Data", Data.AddDays(1));
                             cmd.Parameters.AddWithValue("@fk_CodigoFuncionario", SelectedValuecbbFuncionario);
-                            cmd.Parameters.AddWithValue("@Ent1", Mover);
+                            cmd.Parameters.AddWithValue("@Ent1", BatidaMovida);
                             cmd.Parameters.AddWithValue("@HorarioEnt1", this.HHorarioEnt1);
                             cmd.Parameters.AddWithValue("@HorarioSai1", this.HHorarioSai1);
                             cmd.Parameters.AddWithValue("@HorarioEnt2", this.HHorarioEnt2);
@@ -198,7 +198,7 @@ namespace Ponto_Fácil
                                 DataRow row = dataTable.NewRow();
                                 row["Data"] = Data.AddDays(1);
                                 row["fk_CodigoFuncionario"] = SelectedValuecbbFuncionario;
-                                row["Ent1"] = Mover;
+                                row["Ent1"] = BatidaMovida;
                                 row["HorarioEnt1"] = this.HHorarioEnt1;
                                 row["HorarioSai1"] = this.HHorarioSai1;
                                 row["HorarioEnt2"] = this.HHorarioEnt2;

@@ -553,23 +553,23 @@ namespace Ponto_Fácil
             }
 
 
-            string ValorCelulaAnterior = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            string BatidaMovida = dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
             dgvEspelhoDePonto.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
-            dgvEspelhoDePonto.Rows[e.RowIndex - 1].Cells[CampoLivre].Value = ValorCelulaAnterior;
+            dgvEspelhoDePonto.Rows[e.RowIndex - 1].Cells[CampoLivre].Value = BatidaMovida;
 
 
 
-            string CampoAnteriorLogs = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string CampoMovido = dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            string CampoAnterior = "Original" + CampoLivre;
-            string CampoAtual = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
+            string OriginalEscolhida = "Original" + CampoLivre;
+            string OriginalApagar = "Original" + dgvEspelhoDePonto.Columns[e.ColumnIndex].Name;
 
-            if (ValorCelulaAnterior.Contains('*'))
+            if (BatidaMovida.Contains('*'))
             {
-                ValorCelulaAnterior = ValorCelulaAnterior.Replace("*", "");
+                BatidaMovida = BatidaMovida.Replace("*", "");
             }
 
-            string BatidaAtualOriginal = "";
+            string OriginalMovida = "";
 
             foreach (DataRow row in dataTable.Rows)
             {
@@ -581,7 +581,7 @@ namespace Ponto_Fácil
                     // This is the clicked column's Original value for the current day. It goes to
                     // the Original field of the free slot on the previous day, so the punch keeps
                     // its original there.
-                    BatidaAtualOriginal = row.Field<string>(CampoAtual) == null ? "" : row.Field<string>(CampoAtual);
+                    OriginalMovida = row.Field<string>(OriginalApagar) == null ? "" : row.Field<string>(OriginalApagar);
                     break;
                 }
 
@@ -606,8 +606,8 @@ namespace Ponto_Fácil
 
 
 
-            string updateQueryBatida = "UPDATE Registros SET " + CampoLivre + "=@QualBatida, " + CampoAnterior + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
-            string updateQueryBatidaAtual = "UPDATE Registros SET " + CampoAnteriorLogs + "=@QualBatida, " + CampoAtual + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+            string updateQueryBatida = "UPDATE Registros SET " + CampoLivre + "=@QualBatida, " + OriginalEscolhida + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+            string updateQueryBatidaAtual = "UPDATE Registros SET " + CampoMovido + "=@QualBatida, " + OriginalApagar + "=@Batida WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
 
             // An empty Ent1 with no other punch means the previous day has no punches. In that
             // case its Registros row is taken to exist only when the day is marked neutral;
@@ -623,8 +623,8 @@ namespace Ponto_Fácil
                     {
                         using (OleDbCommand commandupdateQueryBatidaAtual = new OleDbCommand(updateQueryBatidaAtual, connection))
                         {
-                            commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", ValorCelulaAnterior);
-                            commandupdateQueryBatida.Parameters.AddWithValue("@Batida", BatidaAtualOriginal);
+                            commandupdateQueryBatida.Parameters.AddWithValue("@QualBatida", BatidaMovida);
+                            commandupdateQueryBatida.Parameters.AddWithValue("@Batida", OriginalMovida);
                             commandupdateQueryBatida.Parameters.AddWithValue("@Data", Data.AddDays(-1).ToShortDateString());
                             commandupdateQueryBatida.Parameters.AddWithValue("@fk", SelectedValuecbbFuncionario);
 
@@ -652,8 +652,8 @@ namespace Ponto_Fácil
                                 {
                                     foreach (DataRow row in rows)
                                     {
-                                        row[CampoAtual] = "";
-                                        row[CampoAnteriorLogs] = "";
+                                        row[OriginalApagar] = "";
+                                        row[CampoMovido] = "";
                                     }
 
                                 }
@@ -666,8 +666,8 @@ namespace Ponto_Fácil
                                 {
                                     foreach (DataRow row in rows2)
                                     {
-                                        row[CampoLivre] = ValorCelulaAnterior;
-                                        row[CampoAnterior] = BatidaAtualOriginal;
+                                        row[CampoLivre] = BatidaMovida;
+                                        row[OriginalEscolhida] = OriginalMovida;
                                     }
 
                                 }
@@ -710,7 +710,7 @@ namespace Ponto_Fácil
                     {
                         comando.Parameters.AddWithValue("@Data", Data.AddDays(-1));
                         comando.Parameters.AddWithValue("@fk_CodigoFuncionario", SelectedValuecbbFuncionario);
-                        comando.Parameters.AddWithValue("@Ent1", ValorCelulaAnterior);
+                        comando.Parameters.AddWithValue("@Ent1", BatidaMovida);
                         comando.Parameters.AddWithValue("@HorarioEnt1", HHorarioEnt1);
                         comando.Parameters.AddWithValue("@HorarioSai1", HHorarioSai1);
                         comando.Parameters.AddWithValue("@HorarioEnt2", HHorarioEnt2);
@@ -735,7 +735,7 @@ namespace Ponto_Fácil
                             DataRow newRow = dataTable.NewRow();
                             newRow["Data"] = Data.AddDays(-1);
                             newRow["fk_CodigoFuncionario"] = SelectedValuecbbFuncionario;
-                            newRow["Ent1"] = ValorCelulaAnterior;
+                            newRow["Ent1"] = BatidaMovida;
                             newRow["HorarioEnt1"] = HHorarioEnt1;
                             newRow["HorarioSai1"] = HHorarioSai1;
                             newRow["HorarioEnt2"] = HHorarioEnt2;
@@ -772,12 +772,12 @@ namespace Ponto_Fácil
             // Moving the Ent1 punch, or any punch after an insert (which leaves the current day
             // untouched), deletes the current day's whole Registros row, with its flags, when no
             // other punch is left in it; otherwise only the moved slot is cleared.
-            if (CampoAnteriorLogs == "Ent1" || !AtualizaDiaAnterior)
+            if (CampoMovido == "Ent1" || !AtualizaDiaAnterior)
             {
                 //EXCLUI
                 string QueryDelete = "DELETE FROM Registros  WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                 if (campos.Any(c => !string.IsNullOrEmpty(dgvEspelhoDePonto.Rows[e.RowIndex].Cells[c].Value?.ToString())))
-                    QueryDelete = "UPDATE Registros SET " + CampoAnteriorLogs + "=NULL, " + CampoAtual + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
+                    QueryDelete = "UPDATE Registros SET " + CampoMovido + "=NULL, " + OriginalApagar + "=NULL WHERE Data=@Data AND fk_CodigoFuncionario=@fk";
                 using (OleDbConnection connection = new OleDbConnection(strConn))
                 {
                     using (OleDbCommand command = new OleDbCommand(QueryDelete, connection))
